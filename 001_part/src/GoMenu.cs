@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GoMenu : MonoBehaviour {
+    public Texture image;
+    public Mainmenu mmenu;
+    public Menu menu;
+
+    void Start() {
+        mmenu = (Mainmenu)GetComponent(typeof(Mainmenu));
+        menu = (Menu)GetComponent(typeof(Menu));
+        menu.enabled = false;
+    }
+
+    void Update() {
+        bool k;
+        k = true;
+        if (Menu.resume == k)
+            menu.enabled = false;
+    }
+
+    void OnGUI() {
+        // The button only draws while time runs, so it disappears once play is paused.
+        if (Time.timeScale == 1)
+            if (GUI.Button(new Rect(20, 20, 40, 40), image)) {
+                // Freezes play and swaps the main menu for the pause menu.
+                Time.timeScale = 0;
+                mmenu.enabled = false;
+                menu.enabled = true;
+                Menu.resume = false;
+            }
+    }
+}

@@ -1,0 +1,32 @@
+using System;using UnityEngine;
+
+
+[Serializable]
+public class PushkaPlayerHP : MonoBehaviour{
+	static public float pushkadamage; // пуля снаряда с пушки врага
+	 public float curHealth;
+	 public PushkaPlayerHP (){
+		curHealth = (float) 300;
+	}
+	// Use this for initialization
+	 public virtual void  Start (){
+		// Static value shared by all instances and reset by each one's Start.
+		pushkadamage = (float) 25;
+	}
+	
+	// Update is called once per frame
+	 public virtual void  Update (){
+		if (curHealth <= (float) 0)
+			Destroy(gameObject);
+		return;
+	}
+	 public virtual  void  OnCollisionEnter ( Collision collision ){
+		// A mass 1 hit costs 15, provided any object tagged Sphere exists in the scene.
+		if (collision.rigidbody.mass==1)
+			if (GameObject.FindGameObjectWithTag("Sphere"))
+			curHealth -= (float) 15;
+		return;
+	}
+	 public virtual  void  Main (){
+	}
+}

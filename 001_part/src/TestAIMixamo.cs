@@ -1,0 +1,79 @@
+using System;using UnityEngine;
+
+
+[Serializable]
+public class TestAIMixamo : MonoBehaviour{
+ public  AnimationClip  idleAnimation;
+ public  AnimationClip  walkAnimation;
+ public  AnimationClip  attackAnimation;
+ public  float  seeDistance = (float) 30.5;
+ public  float  StopDistance = (float) 5;
+ public  float  hp = (float) 100;
+ public  GameObject  dead;
+ public  static  float  damage = (float) 3.5;
+ public  static  float  gundamage = (float) 15;
+ public  static  float  gunaliendamage = (float) 30;
+ public  float  money = (float) 5;
+ private  float  time;
+ 
+	private NavMeshAgent  nav;
+	private Transform  target;
+	// Use this for initialization
+	 public virtual void  Start (){
+		this.animation.AddClip(idleAnimation, "MixamoIdle");
+		this.animation.AddClip(walkAnimation, "MixamoWalk");
+		// The attack clip is registered under the idle name and replaces the idle clip.
+		this.animation.AddClip(attackAnimation, "MixamoIdle");
+		nav = (NavMeshAgent)this.GetComponent(typeof(NavMeshAgent));
+	}
+	 public virtual  void  OnCollisionEnter ( Collision collision ){
+		// Scene-wide tag checks, so one collision can apply several damages and pay several times.
+		if (GameObject.FindGameObjectWithTag("Dead"))
+			{
+		hp -= damage;
+			Money.startmoney += money;
+			}
+		if (GameObject.FindGameObjectWithTag("Deadgun"))
+			{
+		hp -= gundamage;
+			Money.startmoney += money;
+			}
+		if (GameObject.FindGameObjectWithTag("Deadalien"))
+			{
+		hp -= gunaliendamage;
+			Money.startmoney += money;
+			}
+	}
+	
+	// Update is called once per frame
+	 public virtual void  Update (){
+		// Looked up every frame, so the target can change, but this throws whenever no
+		// RobotAttacking object exists.
+		target = GameObject.FindWithTag("RobotAttacking").transform;
+		{
+		if (hp <= (float) 0)
+			{
+				Destroy(gameObject);
+				Instantiate(dead, transform.position, transform.rotation);
+				Destroy(this.gameObject);
+			}		
+		if (!(Vector3.Distance(transform.position, target.transform.position) >= seeDistance))
+			{
+			// Inside StopDistance it stands idle and deals no damage.
+			if (!(Vector3.Distance(transform.position, target.transform.position) <= StopDistance))
+				{
+				this.animation.CrossFade("MixamoWalk");
+				nav.enabled = true;
+				nav.SetDestination(target.position);
+				}
+			else
+				if (!(Time.time <= time))
+					{this.animation.CrossFade("MixamoIdle");nav.enabled = false;}
+			}
+		else
+			{this.animation.CrossFade("MixamoIdle");nav.enabled = false;}
+		return;
+	}}
+	 public virtual  void  Main (){
+	}
+}

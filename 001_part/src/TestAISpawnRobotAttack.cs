@@ -1,0 +1,100 @@
+using UnityEngine;
+
+[System.Serializable]
+public class TestAISpawnRobotAttack : MonoBehaviour
+{
+	public AnimationClip idleAnimation;
+	public AnimationClip walkAnimation;
+	public AnimationClip attackAnimation;
+	public float seeDistance = 30.5f;
+	public float StopDistance = 5.0f;
+	[System.NonSerialized]
+	public static float damage = 3.5f;
+	[System.NonSerialized]
+	public static float gundamage = 15;
+	[System.NonSerialized]
+	public static float gunaliendamage = 30;
+	public float hp = 100;
+	public GameObject dead;
+	public float money = 5;
+	float time;
+	NavMeshAgent nav;
+	Transform target;
+	
+	
+	void Start ()
+	{
+		animation.AddClip(idleAnimation, "SpawnRobotIdle");
+		animation.AddClip(walkAnimation, "SpawnRobotWalk");
+		animation.AddClip(attackAnimation, "SpawnRobotAttack");
+		nav = GetComponent(typeof(NavMeshAgent)) as NavMeshAgent;
+	}
+	
+
+	/// <summary>
+	/// Mass 2.0 takes turret damage from PushkaPlayerHP.pushkadamage. The tag checks below still
+	/// run, so one hit can lose pushkadamage plus 15 while a Deadgun object exists.
+	/// </summary>
+	void OnCollisionEnter(Collision collision) {
+		if(collision.rigidbody.mass.Equals(2.0f) && GameObject.FindGameObjectWithTag("RobotAttacking")) {
+			hp -= PushkaPlayerHP.pushkadamage;
+			Money.startmoney += money;
+		}
+		if(GameObject.FindGameObjectWithTag("Dead")) {
+			hp -= damage;
+			Money.startmoney += money;
+		}
+		if(GameObject.FindGameObjectWithTag("Deadgun")) {
+			hp -= gundamage;	
+			Money.startmoney += money;
+		}
+		
+		if(GameObject.FindGameObjectWithTag("Deadalien")) {
+			hp -= gunaliendamage;
+			Money.startmoney += money;
+		}
+	}
+	
+	
+	void Update ()
+	{
+		target = GameObject.FindWithTag("RobotAttacking").transform;
+		
+		if (hp <= 0) {
+			Destroy(gameObject);
+			Instantiate(dead, transform.position, transform.rotation);
+			Destroy(gameObject);
+		}
+		
+		
+		if (Vector3.Distance(transform.position, target.transform.position) < seeDistance)
+		{
+			if (Vector3.Distance(transform.position, target.transform.position) > StopDistance)
+			{
+				// Sets every clip, not only walk, to four times speed. No other line sets speed,
+				// so the attack and idle clips run at that speed as well.
+				foreach (AnimationState state in animation) {
+					state.speed = 4.0f;
+				}
+				animation.CrossFade("SpawnRobotWalk");
+				nav.enabled = true;
+				nav.SetDestination(target.position);
+			}
+			else
+			{
+				if (Time.time > time)
+				{
+					// This name must match the one registered for attackAnimation in Start.
+					animation.CrossFade("SpawnRobotAttack");
+					nav.enabled = false;
+				}
+			}
+		}
+		else
+		{
+			
+			animation.CrossFade("SpawnRobotIdle");
+			nav.enabled = false;
+		}
+	}
+}

@@ -1,0 +1,4 @@
+using UnityEngine;
+[System.Serializable]
+public class ZachitnoePole1 : MonoBehaviour {
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class levelcomplete : MonoBehaviour
+{
+    public menulevelcomplete menulevel;
+    public Mainmenu mainmenu;
+
+    public virtual void Start()
+    {
+        // The level-complete menu stays off until the trigger fires.
+        menulevel = (menulevelcomplete)GetComponent(typeof(menulevelcomplete));
+        menulevel.enabled = false;
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnTriggerEnter(Collider other)
+    {
+        // Checks for a RobotAttacking object anywhere in the scene, not the entering collider. It
+        // then pauses time and swaps menus.
+        if (GameObject.FindWithTag("RobotAttacking"))
+        {
+            Time.timeScale = 0;
+            menulevel.enabled = true;
+            mainmenu.enabled = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class pushkahp : MonoBehaviour
+{
+    /// <summary>
+    /// Damage values are static, so all turrets share them.
+    /// </summary>
+    [NonSerialized]
+    public static float damage = 3.5f;
+
+    [NonSerialized]
+    public static float gundamage = 15;
+
+    [NonSerialized]
+    public static float gunaliendamage = 30;
+    public float hp;
+    public float money;
+    public GameObject dead;
+
+    public pushkahp()
+    {
+        hp = 50;
+        money = 5f;
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Death is checked every frame, not at the moment of a hit.
+        if (!(hp > 0))
+        {
+            UnityEngine.Object.Instantiate(this.dead, transform.position, transform.rotation);
+            UnityEngine.Object.Destroy(gameObject);
+        }
+    }
+
+    /// <summary>
+    /// Tags are searched scene-wide, so one collision can apply all three damages. That is 48.5 in
+    /// total, against a default hp of 50, and it pays money once per matching tag.
+    /// </summary>
+    public virtual void OnCollisionEnter(Collision collision)
+    {
+        if (GameObject.FindGameObjectWithTag("Dead"))
+        {
+            hp -= damage;
+            Money.startmoney += money;
+        }
+
+        if (GameObject.FindGameObjectWithTag("Deadgun"))
+        {
+            hp -= gundamage;
+            Money.startmoney += money;
+        }
+
+        if (GameObject.FindGameObjectWithTag("Deadalien"))
+        {
+            hp -= gunaliendamage;
+            Money.startmoney += money;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class socket : MonoBehaviour
+{
+    public float timer;
+    public bool knopka;
+    public Rigidbody projectile;
+
+    public virtual void Start()
+    {
+        knopka = false;
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        // knopka turns true after a 10 s cooldown. While it stays true, the timer is held at 0, so
+        // the next cooldown starts only after firing.
+        timer += Time.deltaTime;
+
+        if (knopka == flag)
+            timer = 0;
+
+        if (!(timer < 10f))
+        {
+            knopka = true;
+            timer = 0;
+        }
+    }
+
+    public virtual void OnGUI()
+    {
+        bool flag = true;
+        // The button is evaluated first, so it is always drawn but fires only when ready.
+        if (GUI.Button(new Rect(200, 100, 50, 50), "Socket") && knopka == flag)
+        {
+            knopka = false;
+            Rigidbody rigidbody = null;
+            rigidbody = UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation) as Rigidbody;
+            // Launch speed is 40 along the object's local forward.
+            rigidbody.velocity = transform.TransformDirection(Vector3.forward * 40);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,38 @@
+[System.Serializable]
+public class zona : UnityEngine.MonoBehaviour
+{
+    /// <summary>
+    /// Static, so every zona instance shares one target.
+    /// </summary>
+    [System.NonSerializedAttribute()]
+    public static UnityEngine.GameObject enemy;
+    public zona()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnTriggerStay(UnityEngine.Collider other)
+    {
+        if ((other.gameObject.CompareTag("Sphere") && (zona.enemy == null)))
+        {
+            zona.enemy = other.gameObject;
+        }
+
+    }
+
+    public virtual void OnTriggerExit(UnityEngine.Collider other)
+    {
+        // Any collider leaving clears the target, even one that is not it.
+        zona.enemy = null;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class PushkaAIPlayer : MonoBehaviour {
+
+	public Transform target;
+	public int moveSpeed;
+	public int rotationSpeed;
+	private Transform myTransform;	
+    public float seeDistance = 0;
+    private void Awake(){
+		myTransform = transform;
+	}
+
+	void Start () {
+
+    }
+	private void Update()
+
+    {
+        GameObject targetGO = GameObject.FindGameObjectWithTag("Sphere");
+
+        target = targetGO.transform;
+        // Out of range the speed drops to 0 and the Slerp holds the current rotation; a
+        // seeDistance of 0 keeps it still.
+        if (Vector3.Distance(transform.position, target.transform.position) > seeDistance)
+        {
+            rotationSpeed = 0;
+        }
+        else
+        {
+            rotationSpeed = 20;
+        }
+        Debug.DrawLine(target.position, myTransform.position, Color.yellow);
+		// Slerp clamps t at 1, so below 20 fps the gun snaps straight onto the sphere.
+		myTransform.rotation = Quaternion.Slerp(myTransform.rotation,Quaternion.LookRotation(target.position - myTransform.position),rotationSpeed*Time.deltaTime);
+	
+		
+
+	}
+}
