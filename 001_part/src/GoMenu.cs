@@ -3,11 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public class GoMenu : MonoBehaviour {
     public Texture image;
-    public Mainmenu mmenu;
+    public MAINMenu mmenu;
     public Menu menu;
 
     void Start() {
-        mmenu = (Mainmenu)GetComponent(typeof(Mainmenu));
+        mmenu = (MAINMenu)GetComponent(typeof(MAINMenu));
         menu = (Menu)GetComponent(typeof(Menu));
         menu.enabled = false;
     }

@@ -6,7 +6,7 @@ public class MAINMenu : MonoBehaviour {
     public modemenu mode;
 
     [System.NonSerialized]
-    public static bool vozvrat;
+    public bool vozvrat;
     [System.NonSerialized]
     public static bool vozvrat2;
     public options option;

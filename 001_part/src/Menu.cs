@@ -9,7 +9,7 @@ using UnityEngine;
 [Serializable]
 public class Menu : MonoBehaviour
 {
-    public Mainmenu mmenu;
+    public MAINMenu mmenu;
 
     [NonSerialized]
     public static bool resume;
@@ -23,7 +23,7 @@ public class Menu : MonoBehaviour
     {
         // Both sibling components must be on this same GameObject, or the references stay null and
         // the button handlers throw.
-        mmenu = (Mainmenu)GetComponent(typeof(Mainmenu));
+        mmenu = (MAINMenu)GetComponent(typeof(MAINMenu));
         // The flag is static, so it keeps its value across scene loads until this reset runs.
         resume = false;
         dead = (menudead)GetComponent(typeof(menudead));

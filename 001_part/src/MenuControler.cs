@@ -12,7 +12,7 @@ public class MenuControler : MonoBehaviour
 
     private Healthmenu hpmenu;
 
-    private Mainmenu mmenu;
+    private MAINMenu mmenu;
 
     private GoGunsmenu gogunmenu;
 
@@ -28,7 +28,7 @@ public class MenuControler : MonoBehaviour
         // NullReferenceException.
         gohpmenu = (GoHealthmenu)GetComponent(typeof(GoHealthmenu));
         hpmenu = (Healthmenu)GetComponent(typeof(Healthmenu));
-        mmenu = (Mainmenu)GetComponent(typeof(Mainmenu));
+        mmenu = (MAINMenu)GetComponent(typeof(MAINMenu));
         gogunmenu = (GoGunsmenu)GetComponent(typeof(GoGunsmenu));
         gunmenu = (Gunsmenu)GetComponent(typeof(Gunsmenu));
         gomenu = (GoMenu)GetComponent(typeof(GoMenu));

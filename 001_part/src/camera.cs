@@ -12,11 +12,11 @@ public class camera : MonoBehaviour
     public Camera cam3;
     private bool knopka1;
     private bool knopka2;
-    private Mainmenu menu;
+    private MAINMenu menu;
 
     public virtual void Start()
     {
-        menu = (Mainmenu)GetComponent(typeof(Mainmenu));
+        menu = (MAINMenu)GetComponent(typeof(MAINMenu));
         cam1.active = false;
         cam3.camera.enabled = true;
         knopka1 = false;

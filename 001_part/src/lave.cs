@@ -12,7 +12,7 @@ public class lave : MonoBehaviour {
 	public float xsc;
 	public float ysc;
 	[System.NonSerialized]
-	public static int money;
+	public static float money;
 	public int startmoney;
 	[System.NonSerialized]
 	public static float summapulemet;

@@ -5,7 +5,7 @@ using UnityEngine;
 public class levelcomplete : MonoBehaviour
 {
     public menulevelcomplete menulevel;
-    public Mainmenu mainmenu;
+    public MAINMenu mainmenu;
 
     public virtual void Start()
     {

@@ -7,6 +7,7 @@ public class PushkaAIPlayer : MonoBehaviour {
 	public int rotationSpeed;
 	private Transform myTransform;	
     public float seeDistance = 0;
+	public GameObject go;
     private void Awake(){
 		myTransform = transform;
 	}
@@ -17,9 +18,8 @@ public class PushkaAIPlayer : MonoBehaviour {
 	private void Update()
 
     {
-        GameObject targetGO = GameObject.FindGameObjectWithTag("Sphere");
-
-        target = targetGO.transform;
+		go = GameObject.FindGameObjectWithTag("Sphere");
+		target = go.transform;
         // Out of range the speed drops to 0 and the Slerp holds the current rotation; a
         // seeDistance of 0 keeps it still.
         if (Vector3.Distance(transform.position, target.transform.position) > seeDistance)
