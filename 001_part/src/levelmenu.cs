@@ -303,7 +303,7 @@ public class levelmenu : MonoBehaviour
                 loading.level5 = false;
                 loading.level6 = false;
                 loading.level7 = false;
-                loading.level8 = true;
+                loading.level8 = false;
                 loading.level9 = false;
                 loading.level10 = false;
                 loading.level11 = true;
@@ -326,7 +326,7 @@ public class levelmenu : MonoBehaviour
                 loading.level5 = false;
                 loading.level6 = false;
                 loading.level7 = false;
-                loading.level8 = true;
+                loading.level8 = false;
                 loading.level9 = false;
                 loading.level10 = false;
                 loading.level11 = false;
@@ -349,7 +349,7 @@ public class levelmenu : MonoBehaviour
                 loading.level5 = false;
                 loading.level6 = false;
                 loading.level7 = false;
-                loading.level8 = true;
+                loading.level8 = false;
                 loading.level9 = false;
                 loading.level10 = false;
                 loading.level11 = false;
@@ -372,7 +372,7 @@ public class levelmenu : MonoBehaviour
                 loading.level5 = false;
                 loading.level6 = false;
                 loading.level7 = false;
-                loading.level8 = true;
+                loading.level8 = false;
                 loading.level9 = false;
                 loading.level10 = false;
                 loading.level11 = false;
@@ -397,7 +397,7 @@ public class levelmenu : MonoBehaviour
                 loading.level7 = false;
                 loading.level8 = false;
                 loading.level9 = false;
-                loading.level10 = true;
+                loading.level10 = false;
                 loading.level11 = false;
                 loading.level12 = false;
                 loading.level13 = false;
