@@ -80,12 +80,11 @@ public class TestAISoldier : MonoBehaviour
             // With dead2 set, rnddead is 0 or 1 (upper bound excluded), picking one of two
             // corpses.
             if(dead2 != null)
-            rnddead = Random.Range(0, 2); else
-                Instantiate(dead, transform.position, transform.rotation); 
+            rnddead = Random.Range(0, 2);
 
 
             // With dead2 unset, rnddead keeps its last value, 0 by default, so this branch runs
-            // and dead is spawned again here.
+            // and spawns the one corpse, dead.
             if (rnddead == 0)
             {
                 Destroy(gameObject); 
