@@ -275,8 +275,6 @@ if(spawn5!=null && knopka==5 && spawn4.enabled==on1 && timer>=timewave5)
   spawn5.enabled=true;
   timer=0;
   knopka=knopka+1;
-  lavetime=(lavetimer*timemoney);
-  lave.money=(int)(lave.money + lavetime);
  }
 if(spawn5!=null && knopka==5 && spawn4.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave5")) 
  {
@@ -405,7 +403,7 @@ if(spawn10!=null && knopka==10 && spawn9.enabled==on1 && GUI.Button(new Rect(x, 
 
 if(on==11)
 {
-if(spawn2!=null && knopka==11 && spawn.enabled==on1)
+if(spawn11!=null && knopka==11 && spawn10.enabled==on1)
  {
   timer=timer+Time.deltaTime;
   lavetimer=timewave11-timer;
