@@ -7,6 +7,8 @@ public class GoMenu : MonoBehaviour {
     public Menu menu;
 
     void Start() {
+        // Restart and Next level load the level while paused; time runs again here, as in onmenu.
+        Time.timeScale = 1;
         mmenu = (MAINMenu)GetComponent(typeof(MAINMenu));
         menu = (Menu)GetComponent(typeof(Menu));
         menu.enabled = false;
