@@ -42,13 +42,6 @@ public class EnemyTests : GameTest
 		Assert.True(near == null || anim.IsPlaying(near));
 	}
 
-	static void Hit(GameObject go, float mass)
-	{
-		var body = new GameObject("Bullet").AddComponent<Rigidbody>();
-		body.mass = mass;
-		go.SendMessage("OnCollisionEnter", new Collision(body));
-	}
-
 	static void Dies(GameObject go)
 	{
 		Host.Frame();

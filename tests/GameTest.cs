@@ -22,6 +22,14 @@ public abstract class GameTest
 		return go;
 	}
 
+	// A body of this mass hits the object, as the engine hands in a collision.
+	protected static void Hit(GameObject go, float mass)
+	{
+		var body = new GameObject("Body").AddComponent<Rigidbody>();
+		body.mass = mass;
+		go.SendMessage("OnCollisionEnter", new Collision(body));
+	}
+
 	protected static T Get<T>(GameObject go) where T : Component
 	{
 		return go.GetComponent<T>();

@@ -15,13 +15,6 @@ public class ShooterPlayTests : GameTest
 		return player;
 	}
 
-	static void Hit(GameObject go, float mass)
-	{
-		var body = new GameObject("Body").AddComponent<Rigidbody>();
-		body.mass = mass;
-		go.SendMessage("OnCollisionEnter", new Collision(body));
-	}
-
 	static Rigidbody Shell()
 	{
 		return Host.Prefab(Make("Shell", typeof(Rigidbody))).rigidbody;
