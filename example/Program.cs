@@ -14,7 +14,7 @@ static class Program
 		Host.Reset();
 		if (args.Length == 0 || !Build(args[0]))
 		{
-			Console.WriteLine("usage: example Menutd|menu|loading|loadingmotodrive [button ...]");
+			Console.WriteLine("usage: example Menutd|MAINMenu|menu|loading|loadingmotodrive [button ...]");
 			return;
 		}
 		Settle();
@@ -43,6 +43,13 @@ static class Program
 				reset.levelsmenu = levels;
 				back.mainmenu = main;
 				back.levelmenu = levels;
+				return true;
+			case "MAINMenu":
+				go.AddComponent<MAINMenu>();
+				go.AddComponent<controlmenu>();
+				go.AddComponent<modemenu>();
+				go.AddComponent<levelmenu>();
+				go.AddComponent<options>().enabled = false;
 				return true;
 			case "menu":
 				go.AddComponent<menu>();

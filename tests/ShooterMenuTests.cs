@@ -1,14 +1,14 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class ShooterMenuTests : GameTest
 {
-	// The title scene: every panel on one object; options and the tower defence's MAINMenutd start off.
+	// The title scene: every panel on one object; options starts off.
 	static GameObject Title()
 	{
-		GameObject title = Make("Title", typeof(MAINMenu), typeof(controlmenu), typeof(modemenu), typeof(levelmenu), typeof(options), typeof(MAINMenutd));
+		GameObject title = Make("Title", typeof(MAINMenu), typeof(controlmenu), typeof(modemenu), typeof(levelmenu), typeof(options));
 		Get<options>(title).enabled = false;
-		Get<MAINMenutd>(title).enabled = false;
 		return title;
 	}
 
@@ -68,6 +68,7 @@ public class ShooterMenuTests : GameTest
 		Host.Press("Quit");
 		Assert.True(Host.quit);
 
+		PlayerPrefs.SetInt("LevelSave", 2);
 		Host.Press("Play");
 		Host.Frame(2);
 		Host.Press("Missions");
@@ -75,6 +76,15 @@ public class ShooterMenuTests : GameTest
 		Assert.True(Get<levelmenu>(title).enabled);
 		Assert.False(Get<modemenu>(title).enabled);
 		Assert.Contains("Button \"level 1\" 192,128 102x76", Host.Drawn);
+		Host.Press("Back");
+		Host.Frame(2);
+		Assert.False(Get<levelmenu>(title).enabled);
+		Assert.True(Get<modemenu>(title).enabled);
+		Host.Press("Missions");
+		Host.Frame(2);
+		Host.Press("level 2");
+		Assert.Equal(new[] { "loading" }, Host.Loads);
+		Assert.Equal(new[] { "level2" }, typeof(loading).GetFields().Where(f => f.FieldType == typeof(bool) && (bool)f.GetValue(null)).Select(f => f.Name));
 
 		Flag("level3");
 		Title();
@@ -82,7 +92,7 @@ public class ShooterMenuTests : GameTest
 		Host.Press("Play");
 		Host.Frame(2);
 		Host.Press("DEAD Level");
-		Assert.Equal(new[] { "loading" }, Host.Loads);
+		Assert.Equal(new[] { "loading", "loading" }, Host.Loads);
 		Assert.Equal("deadlevel", Load());
 	}
 

@@ -272,6 +272,8 @@ public class ShooterPlayTests : GameTest
 		Make("RobotAttacking");
 		GameObject zombi = Host.Prefab(Make("Zombi", typeof(Animation), typeof(NavMeshAgent), typeof(TestAIZombi)));
 		Get<TestAIZombi>(zombi).dead = Host.Prefab(Make("Corpse"));
+		// A zombie already in the level counts toward the limit.
+		Object.Instantiate(zombi, new Vector3(), Quaternion.identity);
 		var spawn = Make("Spawn", typeof(controlspawn), typeof(deadcount)).GetComponent<controlspawn>();
 		spawn.zombi = zombi;
 		spawn.maxzombi = 2;
@@ -321,12 +323,12 @@ public class ShooterPlayTests : GameTest
 		Get<PushkaAI>(a).seeDistance = 30;
 		Get<PushkaAIPlayer>(b).seeDistance = 5;
 		Get<PushkaAiPlayer>(c).target = sphere.transform;
-		PushkaAiPlayer.seeDistance = 5;
+		Get<PushkaAiPlayer>(c).seeDistance = 5;
 		Host.Frame(64);
 		Assert.True(Forward(a).z > 0.999f && Forward(b).z > 0.999f && Forward(c).z > 0.999f);
 
 		Get<PushkaAIPlayer>(b).seeDistance = 30;
-		PushkaAiPlayer.seeDistance = 30;
+		Get<PushkaAiPlayer>(c).seeDistance = 30;
 		Host.Frame(64);
 		Assert.True(Forward(b).x > 0.999f && Forward(c).x > 0.999f);
 	}

@@ -12,8 +12,7 @@ public class PushkaAiPlayer : MonoBehaviour
 
 	private Transform myTransform;
 
-	[NonSerialized]
-	public static float seeDistance;
+	public float seeDistance;
 
 	public PushkaAiPlayer()
 	{
@@ -35,9 +34,8 @@ public class PushkaAiPlayer : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// seeDistance is static, so one value applies to every instance. Beyond it the speed is 0,
-		// which makes the Slerp step 0 and holds rotation.
-		if (!(Vector3.Distance(transform.position, target.transform.position) <= PushkaAiPlayer.seeDistance))
+		// Beyond seeDistance the speed is 0, which makes the Slerp step 0 and holds rotation.
+		if (!(Vector3.Distance(transform.position, target.transform.position) <= seeDistance))
 		{
 			rotationSpeed = 0;
 		}

@@ -14,7 +14,8 @@ public class controlspawn : MonoBehaviour
 	public float delay = 1;
 	public float timer;
 
-	public virtual void Start ()
+	// Awake runs before any Start, so the zombies and soldiers already in the level still count.
+	public virtual void Awake ()
 	{
 		countzombi = 0;
 	}

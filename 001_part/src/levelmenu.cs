@@ -33,7 +33,7 @@ public class levelmenu : MonoBehaviour
         flag = true;
         // The main menu panel is switched off while onlevel is set, and the Back button clears
         // onlevel again.
-        if (mainmenu.onlevel == flag)
+        if (mainmenu != null && mainmenu.onlevel == flag)
             mainmenu.enabled = false;
     }
 
@@ -412,9 +412,14 @@ public class levelmenu : MonoBehaviour
         if (GUI.Button(new Rect(Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16 + Screen.width / 16, Screen.height / 12 + Screen.height / 12 + Screen.height / 12 + Screen.height / 12 + Screen.height / 12 + Screen.height / 12 + Screen.height / 12 + Screen.height / 12 + Screen.height / 12 + Screen.height / 12, Screen.width / 10, Screen.height / 10), "Back"))
         {
             // onlevel must be cleared first, or Update switches the main menu off again on the
-            // next frame.
-            mainmenu.onlevel = false;
-            mainmenu.enabled = true;
+            // next frame. The robot shooter's title has no MAINMenutd: there controlmenu reads
+            // enter 2 and gives the mode menu back.
+            if (mainmenu != null)
+            {
+                mainmenu.onlevel = false;
+                mainmenu.enabled = true;
+            }
+            controlmenu.enter = 2;
         }
     }
 
