@@ -140,6 +140,14 @@ public class TowerPlayTests : GameTest
 		Assert.Equal(30, lave.money);
 		Assert.True(shop.obj.enabled);
 		Assert.Equal(0, Count("turret"));
+
+		// A refund of 10 - 10/3 is cut to whole coins.
+		Open(spot);
+		Host.Press("pulemetimagecolor");
+		Open(spot);
+		Host.Press("sell");
+		Host.Frame();
+		Assert.Contains(Host.Drawn, l => l.StartsWith("Label \"$ 26\""));
 	}
 
 	[Fact]
@@ -317,7 +325,11 @@ public class TowerPlayTests : GameTest
 	[Fact]
 	public void T15_WeaponsFireOnTheirSharedCooldowns()
 	{
-		Pulemet.coolDown = Protank.coolDown = Rocket.coolDown = Plazma.coolDown = 0;
+		// Two level starts in a row: each sets the cooldowns anew.
+		Make("damagesystem", typeof(damagesystem));
+		Host.Frame();
+		Application.LoadLevel("level1");
+		Host.Frame();
 		Make("damagesystem", typeof(damagesystem));
 		AIPushka zone = Zone(new Vector3(0, 0, 10));
 		Type[] weapons = { typeof(Pulemet), typeof(Protank), typeof(Rocket), typeof(Plazma) };
@@ -491,10 +503,8 @@ public class TowerPlayTests : GameTest
 		last.delay = 0;
 		end.endspawner = last;
 		end.unlocklevel = 3;
-		Host.Frame();
+		Host.Frame(2);
 		GameObject foe = GameObject.FindWithTag("Sphere");
-		end.SendMessage("OnTriggerStay", foe.AddComponent<Collider>());
-		Host.Frame();
 		Assert.True(endleveltd.nextlevel);
 		Assert.DoesNotContain(Host.Drawn, l => l.StartsWith("Window"));
 

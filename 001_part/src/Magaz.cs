@@ -526,7 +526,7 @@ if(lave.money >= lave.plazmaupgrade)
 				Destroy (target);
 				// The refund is two-thirds of the value stored for this level. With a value of 90
 				// the player gets 90 - 30 = 60.
-				lave.money += lave.summapulemet - lave.summapulemet/3;
+				lave.money += (int)(lave.summapulemet - lave.summapulemet/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -605,7 +605,7 @@ if(lave.money >= lave.plazmaupgrade)
 				// Sell values lag the level flags by one. At upgrade2knopka, after one upgrade,
 				// the refund uses summapulemetupgrade. At the top level, upgrade6knopka, it uses
 				// summapulemetupgrade5. The base weapon uses summapulemet.
-				lave.money += lave.summapulemetupgrade - lave.summapulemetupgrade/3;
+				lave.money += (int)(lave.summapulemetupgrade - lave.summapulemetupgrade/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -674,7 +674,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summapulemetupgrade2 - lave.summapulemetupgrade2/3;
+				lave.money += (int)(lave.summapulemetupgrade2 - lave.summapulemetupgrade2/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -743,7 +743,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summapulemetupgrade3 - lave.summapulemetupgrade3/3;
+				lave.money += (int)(lave.summapulemetupgrade3 - lave.summapulemetupgrade3/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -812,7 +812,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summapulemetupgrade4 - lave.summapulemetupgrade4/3;
+				lave.money += (int)(lave.summapulemetupgrade4 - lave.summapulemetupgrade4/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -866,7 +866,7 @@ if(lave.money >= lave.plazmaupgrade)
 				Destroy (target);
 				// Top-level refund uses the value for the fifth upgrade, two-thirds of it as on
 				// every level.
-				lave.money += lave.summapulemetupgrade5 - lave.summapulemetupgrade5/3;
+				lave.money += (int)(lave.summapulemetupgrade5 - lave.summapulemetupgrade5/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -910,7 +910,7 @@ if(lave.money >= lave.plazmaupgrade)
 	if(GUI.Button (new Rect ( Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaprotankupgrade5 - lave.summaprotankupgrade5/3;
+				lave.money += (int)(lave.summaprotankupgrade5 - lave.summaprotankupgrade5/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -954,7 +954,7 @@ if(lave.money >= lave.plazmaupgrade)
 	if(GUI.Button (new Rect ( Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summarocketupgrade5 - lave.summarocketupgrade5/3;
+				lave.money += (int)(lave.summarocketupgrade5 - lave.summarocketupgrade5/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1017,7 +1017,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaprotank - lave.summaprotank/3;
+				lave.money += (int)(lave.summaprotank - lave.summaprotank/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1085,7 +1085,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaprotankupgrade - lave.summaprotankupgrade/3;
+				lave.money += (int)(lave.summaprotankupgrade - lave.summaprotankupgrade/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1153,7 +1153,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaprotankupgrade2 - lave.summaprotankupgrade2/3;
+				lave.money += (int)(lave.summaprotankupgrade2 - lave.summaprotankupgrade2/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1221,7 +1221,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaprotankupgrade3 - lave.summaprotankupgrade3/3;
+				lave.money += (int)(lave.summaprotankupgrade3 - lave.summaprotankupgrade3/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1289,7 +1289,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaprotankupgrade4 - lave.summaprotankupgrade4/3;
+				lave.money += (int)(lave.summaprotankupgrade4 - lave.summaprotankupgrade4/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1357,7 +1357,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summarocket - lave.summarocket/3;
+				lave.money += (int)(lave.summarocket - lave.summarocket/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1425,7 +1425,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summarocketupgrade - lave.summarocketupgrade/3;
+				lave.money += (int)(lave.summarocketupgrade - lave.summarocketupgrade/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1493,7 +1493,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summarocketupgrade2 - lave.summarocketupgrade2/3;
+				lave.money += (int)(lave.summarocketupgrade2 - lave.summarocketupgrade2/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1561,7 +1561,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summarocketupgrade3 - lave.summarocketupgrade3/3;
+				lave.money += (int)(lave.summarocketupgrade3 - lave.summarocketupgrade3/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1629,7 +1629,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summarocketupgrade4 - lave.summarocketupgrade4/3;
+				lave.money += (int)(lave.summarocketupgrade4 - lave.summarocketupgrade4/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1697,7 +1697,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaplazma - lave.summaplazma/3;
+				lave.money += (int)(lave.summaplazma - lave.summaplazma/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1765,7 +1765,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaplazmaupgrade - lave.summaplazmaupgrade/3;
+				lave.money += (int)(lave.summaplazmaupgrade - lave.summaplazmaupgrade/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1833,7 +1833,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaplazmaupgrade2 - lave.summaplazmaupgrade2/3;
+				lave.money += (int)(lave.summaplazmaupgrade2 - lave.summaplazmaupgrade2/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1901,7 +1901,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaplazmaupgrade3 - lave.summaplazmaupgrade3/3;
+				lave.money += (int)(lave.summaplazmaupgrade3 - lave.summaplazmaupgrade3/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -1969,7 +1969,7 @@ if(lave.money >= lave.plazmaupgrade)
 		  if(GUI.Button (new Rect ( Screen.width/16 + Screen.width/16 + Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaplazmaupgrade4 - lave.summaplazmaupgrade4/3;
+				lave.money += (int)(lave.summaplazmaupgrade4 - lave.summaplazmaupgrade4/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;
@@ -2020,7 +2020,7 @@ if(lave.money >= lave.plazmaupgrade)
 	if(GUI.Button (new Rect ( Screen.width/16 , Screen.height - Screen.height/8 , Screen.width/12, Screen.height/8), sell))
 		  {
 				Destroy (target);
-				lave.money += lave.summaplazmaupgrade5 - lave.summaplazmaupgrade5/3;
+				lave.money += (int)(lave.summaplazmaupgrade5 - lave.summaplazmaupgrade5/3);
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 		  Time.timeScale = 1;

@@ -6,18 +6,17 @@ public class damagesystem : MonoBehaviour {
 	public float rocketspeed;
 	public float plazmaspeed;
 	/// <summary>
-	/// Adds fixed extra seconds to the shared static cooldowns of Protank, Rocket, Pulemet and
-	/// Plazma; each instance's Start adds them again, so two instances double the extra.
+	/// Sets the shared static cooldowns of Protank, Rocket, Pulemet and Plazma at each level start.
 	/// </summary>
 	public virtual void Start () { //Метод, вызывающийся один раз при запуске и присваивает значения переменным
 		protankspeed = 1;
 		rocketspeed = 2;
 		pulemetspeed = 0.5f;
 		plazmaspeed = 1;
-		Protank.coolDown += protankspeed;
-		Rocket.coolDown += rocketspeed;
-		Pulemet.coolDown += pulemetspeed;
-		Plazma.coolDown += plazmaspeed;
+		Protank.coolDown = protankspeed;
+		Rocket.coolDown = rocketspeed;
+		Pulemet.coolDown = pulemetspeed;
+		Plazma.coolDown = plazmaspeed;
 }
 	public virtual void Update () { //Метод, вызывающийся каждый кадр
 }

@@ -20,16 +20,19 @@ public class m : MonoBehaviour
 			if (timer >= delay)
 			{
 				timer = 0;
-				Instantiate(enemy, transform.position, transform.rotation);
+				GameObject foe = Instantiate(enemy, transform.position, transform.rotation) as GameObject;
 				spawned++;
 				if (spawned == count)
 				{
 					// The wave is out: timeenemy moves on to the next one, and the level's end spawner
-					// lets endleveltd finish the level.
+					// lets endleveltd finish the level once its last foe is gone.
 					timeenemy.on++;
 					endleveltd end = (endleveltd)FindObjectOfType(typeof(endleveltd));
 					if (end != null && end.endspawner == this)
+					{
 						endleveltd.nextlevel = true;
+						end.target = foe;
+					}
 				}
 			}
 		}

@@ -181,10 +181,9 @@ public class magazzavod : MonoBehaviour
 				if(GUI.Button(new Rect(Screen.width/16+Screen.width/16+Screen.width/16,Screen.height-Screen.height/8,Screen.width/12,Screen.height/8),sell))
 				{
 					Destroy(target);
-					// A sell refunds the price minus a third, using integer division when the
-					// fields are ints. For example, 300 refunds 300 - 100 = 200, and 100 refunds
-					// 100 - 33 = 67.
-					lave.money=lave.money+(lave.summazavod-lave.summazavod/3);
+					// A sell refunds the price minus a third, cut to whole coins. For example, 300
+					// refunds 300 - 100 = 200, and 100 refunds 66.
+					lave.money=lave.money+(int)(lave.summazavod-lave.summazavod/3);
 					
 					pushka.rigidbody.mass = 1;
 					dovodchik.rigidbody.mass = 1;
@@ -247,7 +246,7 @@ public class magazzavod : MonoBehaviour
 					Destroy(target);
 					// Each level refunds against its own sum field. Level 2 uses
 					// summazavodupgrade, and each higher level uses the next numbered field.
-					lave.money=lave.money+(lave.summazavodupgrade-lave.summazavodupgrade/3);
+					lave.money=lave.money+(int)(lave.summazavodupgrade-lave.summazavodupgrade/3);
 					
 					pushka.rigidbody.mass = 1;
 					dovodchik.rigidbody.mass = 1;
@@ -305,7 +304,7 @@ public class magazzavod : MonoBehaviour
 				if(GUI.Button(new Rect(Screen.width/16+Screen.width/16+Screen.width/16,Screen.height-Screen.height/8,Screen.width/12,Screen.height/8),sell))
 				{
 					Destroy(target);
-					lave.money=lave.money+(lave.summazavodupgrade2-lave.summazavodupgrade2/3);
+					lave.money=lave.money+(int)(lave.summazavodupgrade2-lave.summazavodupgrade2/3);
 					
 					pushka.rigidbody.mass = 1;
 					dovodchik.rigidbody.mass = 1;
@@ -364,7 +363,7 @@ public class magazzavod : MonoBehaviour
 				if(GUI.Button(new Rect(Screen.width/16+Screen.width/16+Screen.width/16,Screen.height-Screen.height/8,Screen.width/12,Screen.height/8),sell))
 				{
 					Destroy(target);
-					lave.money=lave.money+(lave.summazavodupgrade3-lave.summazavodupgrade3/3);
+					lave.money=lave.money+(int)(lave.summazavodupgrade3-lave.summazavodupgrade3/3);
 					
 					pushka.rigidbody.mass = 1;
 					dovodchik.rigidbody.mass = 1;
@@ -423,7 +422,7 @@ public class magazzavod : MonoBehaviour
 				if(GUI.Button(new Rect(Screen.width/16+Screen.width/16+Screen.width/16,Screen.height-Screen.height/8,Screen.width/12,Screen.height/8),sell))
 				{
 					Destroy(target);
-					lave.money=lave.money+(lave.summazavodupgrade4-lave.summazavodupgrade4/3);
+					lave.money=lave.money+(int)(lave.summazavodupgrade4-lave.summazavodupgrade4/3);
 					
 					pushka.rigidbody.mass = 1;
 					dovodchik.rigidbody.mass = 1;
@@ -460,7 +459,7 @@ public class magazzavod : MonoBehaviour
 				if(GUI.Button(new Rect(Screen.width/16,Screen.height-Screen.height/8,Screen.width/12,Screen.height/8),sell))
 				{
 					Destroy(target);
-					lave.money=lave.money+(lave.summazavodupgrade5-lave.summazavodupgrade5/3);
+					lave.money=lave.money+(int)(lave.summazavodupgrade5-lave.summazavodupgrade5/3);
 					
 					pushka.rigidbody.mass = 1;
 					dovodchik.rigidbody.mass = 1;
