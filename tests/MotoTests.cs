@@ -78,10 +78,10 @@ public class MotoTests : GameTest
 	}
 
 	[Fact]
-	public void M3_CrashPausesTheRideAndDeleteClearsTheWay()
+	public void M3_CrashStopsTheRideSavesTheScoreAndOpensTheCrashMenu()
 	{
 		Difficulty(false, false, true);
-		dead.timedead = 0.25f;
+		PlayerPrefs.SetInt("SCOREHARD", 5);
 		GameObject rider = Make("Player", typeof(speed));
 		var view = new GameObject("view");
 		GameObject cam = Make("cam", typeof(deadcamera));
@@ -92,26 +92,27 @@ public class MotoTests : GameTest
 		var rock = new GameObject("rock");
 		GameObject gap = Make("gap", typeof(delete));
 		Get<delete>(gap).obj1 = rock;
-		Host.Frame();
+		PauseButtons();
+		Host.Frame(32);
 
 		var body = rider.AddComponent<Collider>();
 		gap.SendMessage("OnTriggerEnter", body);
 		Host.Frame();
-		Assert.True(rock == null && wreck != null);
+		Assert.True(rock == null && wreck == null);
 		Assert.True(dead.deadknopka);
-		Host.Frame(16);
-		Assert.True(wreck == null);
-		Assert.Equal(0, view.transform.position.z);
 
 		wall.SendMessage("OnTriggerEnter", body);
 		Assert.Equal(0, speed.hp);
-		Assert.Equal(0, Time.timeScale);
-		Host.Frame();
-		Assert.NotNull(view.GetComponent<Rigidbody>());
-		// Nothing in the ride restarts time after dead's pause; deadcamera moves only while it runs.
-		Time.timeScale = 1;
 		Host.Frame(32);
-		Assert.Equal(20, view.transform.position.z);
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(20, PlayerPrefs.GetInt("SCOREHARD"));
+		Assert.NotNull(view.GetComponent<Rigidbody>());
+		Assert.Equal(0, view.transform.position.z);
+		Assert.Equal(new[] { "Button \"Restart\" 452,256 102x76", "Button \"Menu\" 452,384 102x76" }, Host.Drawn);
+		Host.Click(503, 294);
+		Host.Click(503, 422);
+		Host.Frame();
+		Assert.Equal(new[] { "bonus", "menu" }, Host.Loads);
 	}
 
 	[Fact]
@@ -143,26 +144,19 @@ public class MotoTests : GameTest
 	}
 
 	[Fact]
-	public void M5_LevelCompleteWindowPausesAndRestarts()
+	public void M5_M6_ThePlaneShowsLevelCompleteAndRestarts()
 	{
+		GameObject rider = Make("Player");
+		GameObject plane = Make("plane", typeof(planetrigger));
 		Make("end", typeof(leveltrue));
 		Host.Frame();
-		leveltrue.ax = true;
+		plane.SendMessage("OnTriggerEnter", rider.AddComponent<Collider>());
+		Assert.Equal(0, Time.timeScale);
 		Host.Frame();
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(new[] { "Window \"Level Complete\" 341,256 341x128", "Button \"Restart\" 443,301 128x76" }, Host.Drawn);
 		Host.Press("Restart");
 		Assert.Equal(new[] { "0" }, Host.Loads);
-	}
-
-	[Fact]
-	public void M6_PlaneTriggerPausesWithAPlayer()
-	{
-		GameObject rider = Make("Player");
-		GameObject plane = Make("plane", typeof(planetrigger));
-		Host.Frame();
-		plane.SendMessage("OnTriggerEnter", rider.AddComponent<Collider>());
-		Assert.Equal(0, Time.timeScale);
 	}
 
 	[Fact]
@@ -241,7 +235,6 @@ public class MotoTests : GameTest
 	public void M3_M6_WithoutAPlayerNothingCrashesPausesOrGoes()
 	{
 		speed.hp = 1;
-		dead.timedead = 0.25f;
 		var wreck = new GameObject("wreck");
 		GameObject wall = Make("wall", typeof(dead), typeof(planetrigger));
 		Get<dead>(wall).target = wreck;
@@ -257,20 +250,6 @@ public class MotoTests : GameTest
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(dead.deadknopka);
 		Assert.True(rock != null && wreck != null);
-	}
-
-	[Fact]
-	public void M4_AfterACrashOnlyRestartAndMenuAreLeft()
-	{
-		Make("Player", typeof(speed));
-		PauseButtons();
-		Host.Frame();
-		Host.Press("Menu");
-		speed.hp = 0;
-		Host.Frame();
-		Assert.Equal(new[] { "Button \"Restart\" 452,256 102x76", "Button \"Menu\" 452,384 102x76" }, Host.Drawn);
-		Host.Press("Restart");
-		Assert.Equal(new[] { "bonus" }, Host.Loads);
 	}
 
 	[Fact]

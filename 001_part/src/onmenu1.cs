@@ -20,6 +20,12 @@ public class onmenu1 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
+		// After a crash (dead sets hp 0) the menu opens as the button opens it.
+		if (speed.hp == 0)
+		{
+			menutd.enabled = true;
+			vozvrat = false;
+		}
 	}
 
 	public virtual void OnGUI()

@@ -17,7 +17,10 @@ public class planetrigger : MonoBehaviour
 	{
 		// Only checks that some object tagged Player exists, not that other is the player.
 		if (GameObject.FindWithTag("Player"))
+		{
 			Time.timeScale = 0; ;
+			leveltrue.ax = true;
+		}
 	}
 
 }
