@@ -80,6 +80,13 @@ public class ShooterMenuTests : GameTest
 		Host.Frame(2);
 		Assert.False(Get<levelmenu>(title).enabled);
 		Assert.True(Get<modemenu>(title).enabled);
+		Host.Press("Back");
+		Host.Frame(2);
+		Assert.True(Get<MAINMenu>(title).enabled);
+		Assert.False(Get<modemenu>(title).enabled);
+		Assert.DoesNotContain(Host.Drawn, l => l.Contains("\"Missions\""));
+		Host.Press("Play");
+		Host.Frame(2);
 		Host.Press("Missions");
 		Host.Frame(2);
 		Host.Press("level 2");

@@ -413,13 +413,13 @@ public class levelmenu : MonoBehaviour
         {
             // onlevel must be cleared first, or Update switches the main menu off again on the
             // next frame. The robot shooter's title has no MAINMenutd: there controlmenu reads
-            // enter 2 and gives the mode menu back.
+            // enter 0, hides the list and keeps the mode menu on until its own Back.
             if (mainmenu != null)
             {
                 mainmenu.onlevel = false;
                 mainmenu.enabled = true;
             }
-            controlmenu.enter = 2;
+            controlmenu.enter = 0;
         }
     }
 
