@@ -62,6 +62,7 @@ public class EnemyTests : GameTest
 
 		Make("Deadgun");
 		Hit(go, 1);
+		Hit(go, 1, "Deadgun");
 		Assert.Equal(85, Get<TestAI>(go).hp);
 		Assert.Equal(0, Money.startmoney);
 		Get<TestAI>(go).hp = 0;
@@ -72,7 +73,8 @@ public class EnemyTests : GameTest
 	public void S12_TestAIAtlas()
 	{
 		GameObject go = Enemy<TestAIAtlas>();
-		Ranges(go, "IdleAtlas", "AtlasA", "IdleAtlas");
+		Ranges(go, "IdleAtlas", "AtlasA", "AttackAtlas");
+		Wall(go);
 		Hit(go, 1.2f);
 		Hit(go, 1);
 		Assert.Equal(81.5f, Get<TestAIAtlas>(go).hp);
@@ -84,14 +86,15 @@ public class EnemyTests : GameTest
 	[Fact]
 	public void S12_TestAICar()
 	{
-		TestAICar.hp = 100;
 		GameObject go = Enemy<TestAICar>(false);
 		Ranges(go, null, null, null);
 		Make("Deadgun");
 		Hit(go, 1);
-		Assert.Equal(85, TestAICar.hp);
+		Hit(go, 1, "Deadgun");
+		Assert.Equal(85, Get<TestAICar>(go).hp);
 		Assert.Equal(5, Money.startmoney);
-		TestAICar.hp = 0;
+		Assert.Equal(100, Get<TestAICar>(Host.Prefab(Make("Car", typeof(TestAICar)))).hp);
+		Get<TestAICar>(go).hp = 0;
 		Dies(go);
 	}
 
@@ -99,9 +102,10 @@ public class EnemyTests : GameTest
 	public void S12_TestAIMixamo()
 	{
 		GameObject go = Enemy<TestAIMixamo>();
-		Ranges(go, "MixamoIdle", "MixamoWalk", "MixamoIdle");
+		Ranges(go, "MixamoIdle", "MixamoWalk", "MixamoAttack");
 		Make("Deadgun");
 		Hit(go, 1);
+		Hit(go, 1, "Deadgun");
 		Assert.Equal(85, Get<TestAIMixamo>(go).hp);
 		Assert.Equal(5, Money.startmoney);
 		Get<TestAIMixamo>(go).hp = 0;
@@ -141,10 +145,11 @@ public class EnemyTests : GameTest
 	{
 		GameObject go = Enemy<TestAISoldier>();
 		controlspawn.countzombi = 0;
-		Ranges(go, "SpawnIdle", "SpawnWalk", "SpawnIdle");
+		Ranges(go, "SpawnIdle", "SpawnWalk", "SpawnAttack");
 		Assert.Equal(1, controlspawn.countzombi);
 		Make("Deadgun");
 		Hit(go, 1);
+		Hit(go, 1, "Deadgun");
 		Assert.Equal(85, Get<TestAISoldier>(go).hp);
 		Assert.Equal(5, Money.startmoney);
 		Get<TestAISoldier>(go).hp = 0;
@@ -166,6 +171,7 @@ public class EnemyTests : GameTest
 	{
 		GameObject go = Enemy<TestAISpawn>();
 		Ranges(go, "soldierIdleRelaxed", "soldierWalk", "soldierFiring");
+		Wall(go);
 		Hit(go, 1.2f);
 		Assert.Equal(85, Get<TestAISpawn>(go).hp);
 		Assert.Equal(5, Money.startmoney);
@@ -177,10 +183,11 @@ public class EnemyTests : GameTest
 	public void S13_TestAISpawnRobot()
 	{
 		GameObject go = Enemy<TestAISpawnRobot>();
-		Ranges(go, "SpawnRobotIdle", "SpawnRobotWalk", "SpawnRobotIdle");
+		Ranges(go, "SpawnRobotIdle", "SpawnRobotWalk", "SpawnRobotAttack");
 		Assert.Equal(4, Get<Animation>(go)["SpawnRobotWalk"].speed);
 		Make("Deadgun");
 		Hit(go, 1);
+		Hit(go, 1, "Deadgun");
 		Assert.Equal(85, Get<TestAISpawnRobot>(go).hp);
 		Assert.Equal(5, Money.startmoney);
 		Get<TestAISpawnRobot>(go).hp = 0;
@@ -193,6 +200,8 @@ public class EnemyTests : GameTest
 		GameObject go = Enemy<TestAISpawnRobotAttack>();
 		PushkaPlayerHP.pushkadamage = 25;
 		Ranges(go, "SpawnRobotIdle", "SpawnRobotWalk", "SpawnRobotAttack");
+		Make("Deadgun");
+		Wall(go);
 		Hit(go, 2);
 		Assert.Equal(75, Get<TestAISpawnRobotAttack>(go).hp);
 		Assert.Equal(5, Money.startmoney);
@@ -207,6 +216,7 @@ public class EnemyTests : GameTest
 		Ranges(go, "idle", "walk", "attack");
 		Make("Deadgun");
 		Hit(go, 1);
+		Hit(go, 1, "Deadgun");
 		Assert.Equal(85, Get<TestAIZombi>(go).hp);
 		Assert.Equal(5, Money.startmoney);
 		Get<TestAIZombi>(go).hp = 0;

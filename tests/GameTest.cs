@@ -22,12 +22,18 @@ public abstract class GameTest
 		return go;
 	}
 
-	// A body of this mass hits the object, as the engine hands in a collision.
-	protected static void Hit(GameObject go, float mass)
+	// A body of this mass and tag hits the object, as the engine hands in a collision.
+	protected static void Hit(GameObject go, float mass, string tag = "Untagged")
 	{
-		var body = new GameObject("Body").AddComponent<Rigidbody>();
-		body.mass = mass;
+		GameObject body = Make(tag, typeof(Rigidbody));
+		Get<Rigidbody>(body).mass = mass;
 		go.SendMessage("OnCollisionEnter", new Collision(body));
+	}
+
+	// A wall or the ground, which has no rigidbody, touches the object.
+	protected static void Wall(GameObject go)
+	{
+		go.SendMessage("OnCollisionEnter", new Collision(Make("Wall")));
 	}
 
 	protected static T Get<T>(GameObject go) where T : Component

@@ -232,9 +232,10 @@ public class MotoTests : GameTest
 	}
 
 	[Fact]
-	public void M3_M6_WithoutAPlayerNothingCrashesPausesOrGoes()
+	public void M3_M6_OnlyThePlayerCrashesPausesOrRemoves()
 	{
 		speed.hp = 1;
+		Make("Player");
 		var wreck = new GameObject("wreck");
 		GameObject wall = Make("wall", typeof(dead), typeof(planetrigger));
 		Get<dead>(wall).target = wreck;

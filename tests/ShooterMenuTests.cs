@@ -246,6 +246,8 @@ public class ShooterMenuTests : GameTest
 		Assert.Equal("level1", Load());
 		GameObject ui = Level();
 		Host.Frame();
+		GameObject.FindWithTag("Finish").SendMessage("OnTriggerEnter", Make("Sphere").AddComponent<Collider>());
+		Assert.Equal(1f, Time.timeScale);
 		Finish();
 		Assert.Equal(0f, Time.timeScale);
 		Assert.False(Get<MAINMenu>(ui).enabled);

@@ -32,18 +32,16 @@ public class ShooterPlayTests : GameTest
 		player.pushkadamage = 10;
 		player.zombidamage = 200;
 		Host.Frame();
-		Make("Sphere");
-		Hit(player.gameObject, 1.1f);
+		Wall(player.gameObject);
+		Hit(player.gameObject, 1.1f, "Sphere");
 		Assert.Equal(97, CharacterAnimation.hp);
 
-		Make("LIFE");
-		Hit(player.gameObject, 1.6f);
+		Hit(player.gameObject, 1.6f, "LIFE");
 		Assert.Equal(117, CharacterAnimation.hp);
 		Host.Frame();
 		Assert.Equal(100, CharacterAnimation.hp);
 
-		Make("zombi");
-		Hit(player.gameObject, 3);
+		Hit(player.gameObject, 3, "zombi");
 		Host.Frame();
 		Assert.Equal(0, CharacterAnimation.hp);
 		Assert.Equal(0, CharacterAnimation.bronia);
@@ -59,23 +57,22 @@ public class ShooterPlayTests : GameTest
 		CharacterAnimation player = Player();
 		player.damage = 10;
 		player.robotdamage = 16;
+		player.zombidamage = 8;
 		Host.Frame();
-		Make("Mech");
-		Make("Sphere");
-		Hit(player.gameObject, 1);
+		Make("zombi");
+		Hit(player.gameObject, 1, "Mech");
+		Hit(player.gameObject, 1, "Sphere");
 		Assert.Equal(95, CharacterAnimation.hp);
 		Assert.Equal(90, CharacterAnimation.bronia);
 
 		Hit(player.gameObject, 1.7f);
 		Assert.Equal(90, CharacterAnimation.bronia);
-		Make("bronia");
-		Hit(player.gameObject, 1.7f);
+		Hit(player.gameObject, 1.7f, "bronia");
 		Assert.Equal(110, CharacterAnimation.bronia);
 		CharacterAnimation.levelbroni = 4;
-		Make("robotdamage");
-		Hit(player.gameObject, 3);
+		Hit(player.gameObject, 3, "robotdamage");
 		Assert.Equal(93, CharacterAnimation.hp);
-		Assert.Equal(100, CharacterAnimation.bronia);
+		Assert.Equal(94, CharacterAnimation.bronia);
 	}
 
 	[Fact]
@@ -149,14 +146,15 @@ public class ShooterPlayTests : GameTest
 		gui.dead = Host.Prefab(Make("Corpse"));
 		hpgui.hp = 100;
 		hpgui.bronia = 100;
-		Make("Sphere");
 		Host.Frame();
-		Hit(go, 1.1f);
+		Wall(go);
+		Hit(go, 1);
+		Hit(go, 1.1f, "Sphere");
 		Host.Frame();
 		Assert.Contains("Label \"Player Hp: 75\" 0,200 100x40", Host.Drawn);
 		Assert.Contains("Group 55,318 225x10", Host.Drawn);
 		Assert.Contains("DrawTexture hpbar 45,318 310x15", Host.Drawn);
-		Assert.Contains("Group 442,318 150x10", Host.Drawn);
+		Assert.Contains("Group 442,318 138x10", Host.Drawn);
 
 		hpgui.hp = 0;
 		go.SendMessage("ApplyDamage", 3.5f);
@@ -189,11 +187,12 @@ public class ShooterPlayTests : GameTest
 		Money.startmoney = 0;
 		Host.Frame();
 		Assert.Equal(40000, Money.startmoney);
-		Hit(player, 1.5f);
+		Wall(player);
 		Make("Money");
 		Hit(player, 1);
-		Assert.Equal(40000, Money.startmoney);
 		Hit(player, 1.5f);
+		Assert.Equal(40000, Money.startmoney);
+		Hit(player, 1.5f, "Money");
 		Assert.Equal(40100, Money.startmoney);
 		Get<Gunsmenu>(menus).enabled = false;
 		Host.Frame();
@@ -289,6 +288,9 @@ public class ShooterPlayTests : GameTest
 		Assert.Contains("Label \"DEAD 1\" 100,200 100x100", Host.Drawn);
 		Host.Frame(3);
 		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Zombi").Length);
+		// The player dies: the zombies wait.
+		Object.Destroy(GameObject.FindWithTag("RobotAttacking"));
+		Host.Frame(2);
 	}
 
 	[Fact]
@@ -314,11 +316,12 @@ public class ShooterPlayTests : GameTest
 	[Fact]
 	public void S15_TurretsAimOnlyWithinSeeDistance()
 	{
+		GameObject a = Make("Turret", typeof(PushkaAI));
+		GameObject b = Make("Turret", typeof(PushkaAIPlayer));
+		Host.Frame();
 		GameObject sphere = Make("Sphere");
 		sphere.transform.position = new Vector3(10, 0, 0);
 		Make("RobotAttacking").transform.position = new Vector3(40, 0, 0);
-		GameObject a = Make("Turret", typeof(PushkaAI));
-		GameObject b = Make("Turret", typeof(PushkaAIPlayer));
 		GameObject c = Make("Turret", typeof(PushkaAiPlayer));
 		Get<PushkaAI>(a).seeDistance = 30;
 		Get<PushkaAIPlayer>(b).seeDistance = 5;
@@ -357,14 +360,15 @@ public class ShooterPlayTests : GameTest
 		GameObject turret = Make("Turret", typeof(PushkaPlayerHP));
 		Host.Frame();
 		Assert.Equal(25, PushkaPlayerHP.pushkadamage);
-		Hit(turret, 1);
 		Make("Sphere");
-		Hit(turret, 1.2f);
+		Hit(turret, 1);
+		Hit(turret, 1.2f, "Sphere");
+		Wall(turret);
 		for (int i = 0; i < 19; i++)
-			Hit(turret, 1);
+			Hit(turret, 1, "Sphere");
 		Host.Frame();
 		Assert.Equal(15, Get<PushkaPlayerHP>(turret).curHealth);
-		Hit(turret, 1);
+		Hit(turret, 1, "Sphere");
 		Host.Frame();
 		Assert.True(turret == null);
 	}
@@ -378,10 +382,11 @@ public class ShooterPlayTests : GameTest
 		Make("Deadgun");
 		Host.Frame();
 		Hit(turret, 1);
+		Hit(turret, 1, "Deadgun");
 		Host.Frame();
 		Assert.Equal(35, Get<pushkahp>(turret).hp);
-		Make("Deadalien");
-		Hit(turret, 1);
+		Hit(turret, 1, "Deadalien");
+		Hit(turret, 1, "Deadalien");
 		Assert.Equal(15, Money.startmoney);
 		Host.Frame();
 		Assert.True(turret == null);
@@ -458,18 +463,16 @@ public class ShooterPlayTests : GameTest
 		GameObject barrel = Make("Barrel", typeof(PushkaAttack));
 		barrel.transform.parent = turret.transform;
 		Get<PushkaAttack>(barrel).target = player;
-		Make("Dead");
-		Make("Deadgun");
-		Make("Deadalien");
 		Host.Frame();
 		for (int i = 0; i < 4; i++)
-			Hit(gen, 1);
+			foreach (string tag in new[] { "Dead", "Deadgun", "Deadalien" })
+				Hit(gen, 1, tag);
 		Host.Frame();
 		Assert.Equal(6, ControlGenerator.hp);
 		Assert.False(control.obj1.active || enemy.active || Get<destroytime>(gen).enabled);
 		Assert.True(Get<PushkaAI>(turret).enabled);
 
-		Hit(gen, 1);
+		Hit(gen, 1, "Deadgun");
 		Host.Frame();
 		Assert.True(control.obj1.active && control.obj6.active && enemy.active);
 		Assert.False(Get<PushkaAI>(turret).enabled || Get<PushkaAttack>(barrel).enabled);

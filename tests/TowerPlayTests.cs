@@ -475,9 +475,10 @@ public class TowerPlayTests : GameTest
 	}
 
 	[Fact]
-	public void Base_CostsNothingWithoutSpheresAndTriggerfindDestroysBothWays()
+	public void Base_CostsNothingForOtherObjectsAndTriggerfindDestroysBothWays()
 	{
 		HP.hp = 5;
+		Make("Sphere");
 		GameObject gate = Make("base", typeof(destroy)), edge = Make("edge", typeof(triggerfind));
 		GameObject heavy = Make("object", typeof(Collider), typeof(Rigidbody)), inside = Make("object", typeof(Collider));
 		GameObject outside = Make("object", typeof(Collider));

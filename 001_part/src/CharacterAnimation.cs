@@ -81,43 +81,44 @@
 	}
 	// если попали пули
 	 public  virtual  void  OnCollisionEnter ( Collision collision ){
-		if (collision.rigidbody.mass==1){
-		if(GameObject.FindGameObjectsWithTag("Mech") != null)
+		// Static walls and the ground have no rigidbody; the tags are those of the object that hit.
+		if (collision.rigidbody != null && collision.rigidbody.mass==1){
+		if(collision.gameObject.CompareTag("Mech"))
 		hp -= SpawnRobotDamage;
 			}
 		
-		if (collision.rigidbody.mass==1)
-		if(GameObject.FindGameObjectWithTag("Sphere"))
+		if (collision.rigidbody != null && collision.rigidbody.mass==1)
+		if(collision.gameObject.CompareTag("Sphere"))
 		{
 		// Adds 2 and then subtracts scaled damage. With damage 10 and levelbroni 2, hp changes by
 		// 2 - 5 = -3; with small damage, hp goes up.
 		hp += 2 - damage/levelbroni;
 			bronia -= damage;
 			}
-		if(GameObject.FindGameObjectWithTag("robotdamage"))
+		if(collision.gameObject.CompareTag("robotdamage"))
 		{
 		hp += 2 - robotdamage/levelbroni;
-			bronia -= damage;
+			bronia -= robotdamage;
 			}
-		if(GameObject.FindGameObjectWithTag("mixamodamage"))
+		if(collision.gameObject.CompareTag("mixamodamage"))
 		{
 		hp += 2 - mixamodamage/levelbroni;
-			bronia -= damage;
+			bronia -= mixamodamage;
 			}
-		if (collision.rigidbody.mass==1.1f)
-		if(GameObject.FindGameObjectWithTag("Sphere"))
+		if (collision.rigidbody != null && collision.rigidbody.mass==1.1f)
+		if(collision.gameObject.CompareTag("Sphere"))
 		{
 		hp += 2 - pushkadamage/levelbroni;
-			bronia -= damage;
+			bronia -= pushkadamage;
 			}
 
-		if (collision.rigidbody.mass==1.6f)
-		if(GameObject.FindGameObjectWithTag("LIFE"))
+		if (collision.rigidbody != null && collision.rigidbody.mass==1.6f)
+		if(collision.gameObject.CompareTag("LIFE"))
 			hp += givelife;
-		if (collision.rigidbody.mass==1.7f)
-		if(GameObject.FindGameObjectWithTag("bronia"))
+		if (collision.rigidbody != null && collision.rigidbody.mass==1.7f)
+		if(collision.gameObject.CompareTag("bronia"))
 			bronia += givebronia;
-		if(GameObject.FindGameObjectWithTag("zombi"))
+		if(collision.gameObject.CompareTag("zombi"))
 		{
 		hp -= zombidamage/levelbroni;
 		bronia -= zombidamage;

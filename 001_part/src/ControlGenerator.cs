@@ -33,9 +33,9 @@ public class ControlGenerator : MonoBehaviour
 	}
 	
 	void OnCollisionEnter(Collision collision) {
-		if(GameObject.FindGameObjectsWithTag("Dead") != null) hp -= damage;
-		if(GameObject.FindGameObjectsWithTag("Deadgun") != null) hp -= gundamage;
-		if(GameObject.FindGameObjectsWithTag("Deadalien") != null) hp -= gunaliendamage;
+		if(collision.gameObject.CompareTag("Dead")) hp -= damage;
+		if(collision.gameObject.CompareTag("Deadgun")) hp -= gundamage;
+		if(collision.gameObject.CompareTag("Deadalien")) hp -= gunaliendamage;
 	}
 	
 	

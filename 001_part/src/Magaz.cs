@@ -209,10 +209,10 @@ public void OnGUI () {
 	// closed.
 	GUI.skin = guiskin;
 if(!scriptoff)
-{	if(on == true)
+{	if(on == true && pushka.rigidbody.mass == 2)
 	{
 	// While the menu is open, timeScale is forced to 0 on every OnGUI call, not once on opening,
-	// so the pause holds for as long as on is true. Each close path writes 1 back.
+	// so the pause holds until a close path sets pushka's mass to 1 and writes 1 back.
 	Time.timeScale = 0;
 	knopka = true;
 	// test.touch is held false while the menu is open, and every close path sets it true again.
@@ -502,9 +502,8 @@ if(lave.money >= lave.plazmaupgrade)
 			// old instance's rotation is not carried over.
 			instance = Instantiate(pulemetupgrade, transform.position, pulemetupgrade.transform.rotation) as GameObject;
 
-		     // Writing 1 to both masses closes the menu. The next Update copies dovodchik's 1 into
-		     // pushka and clears on. Until then on stays true, and the rest of this OnGUI call
-		     // keeps running.
+		     // Writing 1 to both masses closes the menu: the later OnGUI calls of this frame skip it,
+		     // and the next Update clears on. The rest of this OnGUI call keeps running.
 		     pushka.rigidbody.mass = 1;
 			 dovodchik.rigidbody.mass = 1;
 

@@ -26,9 +26,9 @@ public class Money : MonoBehaviour{
 		gunmenu = (Gunsmenu)this.GetComponentInChildren(typeof(Gunsmenu));
 	}
 	 public virtual  void  OnCollisionEnter ( Collision collision ){
-			// Money pickups are recognised by rigidbody mass 1.5.
-			if (collision.rigidbody.mass==1.5f)
-			if (GameObject.FindGameObjectWithTag("Money"))
+			// Money pickups are recognised by rigidbody mass 1.5 and their Money tag.
+			if (collision.rigidbody != null && collision.rigidbody.mass==1.5f)
+			if (collision.gameObject.CompareTag("Money"))
 			startmoney += workmoney;
 			return;
 		}

@@ -16,6 +16,8 @@ public class PushkaAI : MonoBehaviour
 	public virtual void Update()
 	{
 		go = GameObject.FindGameObjectWithTag("RobotAttacking");
+		// With no robot in the level the turret holds still until one comes.
+		if (go == null) return;
 		target = go.transform;
 		// Overwrites any inspector value of rotationSpeed each frame: 20 inside seeDistance, 0
 		// beyond it.

@@ -21,9 +21,9 @@ public class PushkaPlayerHP : MonoBehaviour{
 		return;
 	}
 	 public virtual  void  OnCollisionEnter ( Collision collision ){
-		// A mass 1 hit costs 15, provided any object tagged Sphere exists in the scene.
-		if (collision.rigidbody.mass==1)
-			if (GameObject.FindGameObjectWithTag("Sphere"))
+		// A mass 1 hit by an object tagged Sphere costs 15.
+		if (collision.rigidbody != null && collision.rigidbody.mass==1)
+			if (collision.gameObject.CompareTag("Sphere"))
 			curHealth -= (float) 15;
 		return;
 	}

@@ -28,13 +28,12 @@ public class TestAI : MonoBehaviour{
 		nav = (NavMeshAgent)this.GetComponent(typeof(NavMeshAgent));
 	}
 	 public virtual  void  OnCollisionEnter ( Collision collision ){
-		// Each check tests for a tagged object anywhere in the scene, not the collider, so one hit
-		// can apply several damages.
-		if (GameObject.FindGameObjectWithTag("Dead"))
+		// Each check tests the tag of the object that hit, so one hit applies its own damage.
+		if (collision.gameObject.CompareTag("Dead"))
 			hp -= damage;
-		if (GameObject.FindGameObjectWithTag("Deadgun"))
+		if (collision.gameObject.CompareTag("Deadgun"))
 			hp -= gundamage;
-		if (GameObject.FindGameObjectWithTag("Deadalien"))
+		if (collision.gameObject.CompareTag("Deadalien"))
 			hp -= gunaliendamage;
 	}
 	

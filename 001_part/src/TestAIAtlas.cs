@@ -22,13 +22,15 @@ public class TestAIAtlas : MonoBehaviour{
 	 public virtual void  Start (){
 		this.animation.AddClip(idleAnimation, "IdleAtlas");
 		this.animation.AddClip(walkAnimation, "AtlasA");
-		// The attack clip is stored under the idle name and replaces the idle clip added above.
-		this.animation.AddClip(attackAnimation, "IdleAtlas");
+		this.animation.AddClip(attackAnimation, "AttackAtlas");
 		target = GameObject.FindWithTag("RobotAttacking").transform;
 		nav = (NavMeshAgent)this.GetComponent(typeof(NavMeshAgent));
 	}
 	 public virtual  void  OnCollisionEnter ( Collision collision ){
-		// The bullet type is read from rigidbody mass: 1 basic, 1.2 gun, 1.3 alien gun.
+		// The bullet type is read from rigidbody mass: 1 basic, 1.2 gun, 1.3 alien gun. A wall or
+		// the ground has no rigidbody.
+		if (collision.rigidbody == null)
+			return;
 		if (collision.rigidbody.mass==1)
 		if(GameObject.FindGameObjectWithTag("RobotAttacking"))
 		{
@@ -57,7 +59,7 @@ public class TestAIAtlas : MonoBehaviour{
 		Instantiate(dead, transform.position, transform.rotation);
 		Destroy(this.gameObject);
 			}		
-		// Within attackDistance it only stops and idles; it never deals damage.
+		// Within attackDistance it only stops and plays its attack; it never deals damage.
 		if (!(Vector3.Distance(transform.position, target.transform.position) >= seeDistance))
 			{
 			if (!(Vector3.Distance(transform.position, target.transform.position) <= attackDistance))
@@ -69,7 +71,7 @@ public class TestAIAtlas : MonoBehaviour{
 			else
 				if (!(Time.time <= time))
 					{
-				this.animation.CrossFade("IdleAtlas");
+				this.animation.CrossFade("AttackAtlas");
 					nav.enabled = false;
 					}
 			}

@@ -6,10 +6,9 @@ public class TestAICar : MonoBehaviour{
  public  float  seeDistance = (float) 30.5;
  public  float  attackDistance = (float) 5;
  /// <summary>
- /// hp is static, so all cars share one pool: damage to one counts for all, and at zero every car
- /// dies.
+ /// Each car has its own hp.
  /// </summary>
- static  public float hp = (float) 100;
+ public float hp = (float) 100;
  public  GameObject  dead;
  public  static  float  damage = (float) 3.5;
  public  static  float  gundamage = (float) 15;
@@ -25,19 +24,19 @@ public class TestAICar : MonoBehaviour{
 		nav = (NavMeshAgent)this.GetComponent(typeof(NavMeshAgent));
 	}
 	 public virtual  void  OnCollisionEnter ( Collision collision ){
-		// Each check tests for a tagged object anywhere in the scene, so one collision can apply
-		// all three damages and pay three times.
-		if (GameObject.FindGameObjectWithTag("Dead"))
+		// Each check tests the tag of the object that hit, so one collision applies one damage and
+		// pays once.
+		if (collision.gameObject.CompareTag("Dead"))
 			{
 		hp -= damage;
 			Money.startmoney += money;
 			}
-		if (GameObject.FindGameObjectWithTag("Deadgun"))
+		if (collision.gameObject.CompareTag("Deadgun"))
 			{
 		hp -= gundamage;
 			Money.startmoney += money;
 			}
-		if (GameObject.FindGameObjectWithTag("Deadalien"))
+		if (collision.gameObject.CompareTag("Deadalien"))
 			{
 		hp -= gunaliendamage;
 			Money.startmoney += money;

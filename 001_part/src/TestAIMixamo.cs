@@ -22,23 +22,22 @@ public class TestAIMixamo : MonoBehaviour{
 	 public virtual void  Start (){
 		this.animation.AddClip(idleAnimation, "MixamoIdle");
 		this.animation.AddClip(walkAnimation, "MixamoWalk");
-		// The attack clip is registered under the idle name and replaces the idle clip.
-		this.animation.AddClip(attackAnimation, "MixamoIdle");
+		this.animation.AddClip(attackAnimation, "MixamoAttack");
 		nav = (NavMeshAgent)this.GetComponent(typeof(NavMeshAgent));
 	}
 	 public virtual  void  OnCollisionEnter ( Collision collision ){
-		// Scene-wide tag checks, so one collision can apply several damages and pay several times.
-		if (GameObject.FindGameObjectWithTag("Dead"))
+		// Checks the tag of what hit, so one collision applies one damage and pays once.
+		if (collision.gameObject.CompareTag("Dead"))
 			{
 		hp -= damage;
 			Money.startmoney += money;
 			}
-		if (GameObject.FindGameObjectWithTag("Deadgun"))
+		if (collision.gameObject.CompareTag("Deadgun"))
 			{
 		hp -= gundamage;
 			Money.startmoney += money;
 			}
-		if (GameObject.FindGameObjectWithTag("Deadalien"))
+		if (collision.gameObject.CompareTag("Deadalien"))
 			{
 		hp -= gunaliendamage;
 			Money.startmoney += money;
@@ -47,8 +46,9 @@ public class TestAIMixamo : MonoBehaviour{
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-		// Looked up every frame, so the target can change, but this throws whenever no
-		// RobotAttacking object exists.
+		// Looked up every frame, so the target can change; with no RobotAttacking object (the
+		// player is dead) it waits.
+		if (!GameObject.FindWithTag("RobotAttacking")) return;
 		target = GameObject.FindWithTag("RobotAttacking").transform;
 		{
 		if (hp <= (float) 0)
@@ -59,7 +59,7 @@ public class TestAIMixamo : MonoBehaviour{
 			}		
 		if (!(Vector3.Distance(transform.position, target.transform.position) >= seeDistance))
 			{
-			// Inside StopDistance it stands idle and deals no damage.
+			// Inside StopDistance it stands and attacks, and deals no damage.
 			if (!(Vector3.Distance(transform.position, target.transform.position) <= StopDistance))
 				{
 				this.animation.CrossFade("MixamoWalk");
@@ -68,7 +68,7 @@ public class TestAIMixamo : MonoBehaviour{
 				}
 			else
 				if (!(Time.time <= time))
-					{this.animation.CrossFade("MixamoIdle");nav.enabled = false;}
+					{this.animation.CrossFade("MixamoAttack");nav.enabled = false;}
 			}
 		else
 			{this.animation.CrossFade("MixamoIdle");nav.enabled = false;}

@@ -32,9 +32,8 @@ public class TestAISoldier : MonoBehaviour
 		
 		animation.AddClip(idleAnimation, "SpawnIdle");
 		animation.AddClip(walkAnimation, "SpawnWalk");
-        // Added under the SpawnIdle name, so it replaces the idle clip under that name and
-        // SpawnIdle plays this clip.
-        animation.AddClip(attackAnimation, "SpawnIdle");
+        // Played inside StopDistance; SpawnIdle keeps the idle clip.
+        animation.AddClip(attackAnimation, "SpawnAttack");
 		nav = (NavMeshAgent)GetComponent(typeof(NavMeshAgent));
         // Each soldier counts itself on start and uncounts itself at death, keeping
         // controlspawn.countzombi equal to live soldiers.
@@ -43,22 +42,21 @@ public class TestAISoldier : MonoBehaviour
 	}
     public virtual void OnCollisionEnter(Collision collision)
     {
-        // Damage depends on tagged objects existing anywhere in the scene, not on what collided;
-        // one collision can apply all three amounts.
-        if (GameObject.FindGameObjectWithTag("Dead"))
+        // Damage depends on the tag of what collided; one collision applies one amount.
+        if (collision.gameObject.CompareTag("Dead"))
         {
             hp -= damage;
             Money.startmoney += money; 
            
         }
-        if (GameObject.FindGameObjectWithTag("Deadgun"))
+        if (collision.gameObject.CompareTag("Deadgun"))
         {
             
             hp -= gundamage;
             Money.startmoney += money;
             
         }
-        if (GameObject.FindGameObjectWithTag("Deadalien"))
+        if (collision.gameObject.CompareTag("Deadalien"))
         {
 
             hp -= gunaliendamage;
@@ -71,6 +69,8 @@ public class TestAISoldier : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update (){
 		// Found again every frame, so the soldier follows whichever object holds the tag now.
+		// With no RobotAttacking object (the player is dead) it waits.
+		if (!GameObject.FindWithTag("RobotAttacking")) return;
 		target = GameObject.FindWithTag("RobotAttacking").transform;
 		
 		
@@ -115,7 +115,7 @@ public class TestAISoldier : MonoBehaviour
 		
 			else if (!(Time.time <= time))
             {
-				animation.CrossFade("SpawnIdle");
+				animation.CrossFade("SpawnAttack");
                 nav.enabled = false;
 			}
 			

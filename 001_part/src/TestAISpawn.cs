@@ -42,6 +42,9 @@ public class TestAISpawn : MonoBehaviour
 	/// at the default.
 	/// </summary>
 	void OnCollisionEnter(Collision collision) {
+		// A wall or the ground has no rigidbody.
+		if(collision.rigidbody == null)
+			return;
 		if(collision.rigidbody.mass.Equals(1.0f) && GameObject.FindGameObjectWithTag("RobotAttacking")) {
 			hp -= damage;
 			Money.startmoney += money; 
@@ -59,6 +62,8 @@ public class TestAISpawn : MonoBehaviour
 	
 	void Update ()
 	{
+		// With no RobotAttacking object (the player is dead) it waits.
+		if (!GameObject.FindWithTag("RobotAttacking")) return;
 		target = GameObject.FindWithTag("RobotAttacking").transform;
 		
 		if (hp <= 0) {

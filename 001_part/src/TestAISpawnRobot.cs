@@ -26,28 +26,25 @@ public class TestAISpawnRobot : MonoBehaviour
 	{
 		animation.AddClip(idleAnimation, "SpawnRobotIdle");
 		animation.AddClip(walkAnimation, "SpawnRobotWalk");
-		// Update only plays SpawnRobotIdle and SpawnRobotWalk, so this robot idles both when close
-		// and when out of sight.
-		animation.AddClip(attackAnimation, "SpawnRobotIdle");
+		animation.AddClip(attackAnimation, "SpawnRobotAttack");
 		nav = GetComponent(typeof(NavMeshAgent)) as NavMeshAgent;
 	}
 	
 	/// <summary>
-	/// Damage depends only on whether an object with each tag exists in the scene, not on what hit.
-	/// With Dead and Deadgun both present, one hit takes 3.5 + 15 = 18.5 hp and pays money twice,
-	/// 10 at the default.
+	/// Damage depends on the tag of what hit: a Deadgun hit takes 15 hp and pays money once, 5 at
+	/// the default.
 	/// </summary>
 	void OnCollisionEnter(Collision collision) {
-		if(GameObject.FindGameObjectWithTag("Dead")) {
+		if(collision.gameObject.CompareTag("Dead")) {
 			hp -= damage;
 			Money.startmoney += money;
 		}
-		if(GameObject.FindGameObjectWithTag("Deadgun")) {
+		if(collision.gameObject.CompareTag("Deadgun")) {
 			hp -= gundamage;	
 			Money.startmoney += money;
 		}
 		
-		if(GameObject.FindGameObjectWithTag("Deadalien")) {
+		if(collision.gameObject.CompareTag("Deadalien")) {
 			hp -= gunaliendamage;
 			Money.startmoney += money;
 		}
@@ -56,6 +53,8 @@ public class TestAISpawnRobot : MonoBehaviour
 	
 	void Update ()
 	{
+		// With no RobotAttacking object (the player is dead) it waits.
+		if (!GameObject.FindWithTag("RobotAttacking")) return;
 		target = GameObject.FindWithTag("RobotAttacking").transform;
 		
 		if (hp <= 0) {
@@ -82,7 +81,7 @@ public class TestAISpawnRobot : MonoBehaviour
 			{
 				if (Time.time > time)
 				{
-					animation.CrossFade("SpawnRobotIdle");
+					animation.CrossFade("SpawnRobotAttack");
 					nav.enabled = false;
 				}
 			}

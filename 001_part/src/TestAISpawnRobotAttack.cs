@@ -32,24 +32,24 @@ public class TestAISpawnRobotAttack : MonoBehaviour
 	
 
 	/// <summary>
-	/// Mass 2.0 takes turret damage from PushkaPlayerHP.pushkadamage. The tag checks below still
-	/// run, so one hit can lose pushkadamage plus 15 while a Deadgun object exists.
+	/// Mass 2.0 takes turret damage from PushkaPlayerHP.pushkadamage. The tag checks below test the
+	/// object that hit, which may have no rigidbody.
 	/// </summary>
 	void OnCollisionEnter(Collision collision) {
-		if(collision.rigidbody.mass.Equals(2.0f) && GameObject.FindGameObjectWithTag("RobotAttacking")) {
+		if(collision.rigidbody != null && collision.rigidbody.mass.Equals(2.0f) && GameObject.FindGameObjectWithTag("RobotAttacking")) {
 			hp -= PushkaPlayerHP.pushkadamage;
 			Money.startmoney += money;
 		}
-		if(GameObject.FindGameObjectWithTag("Dead")) {
+		if(collision.gameObject.CompareTag("Dead")) {
 			hp -= damage;
 			Money.startmoney += money;
 		}
-		if(GameObject.FindGameObjectWithTag("Deadgun")) {
+		if(collision.gameObject.CompareTag("Deadgun")) {
 			hp -= gundamage;	
 			Money.startmoney += money;
 		}
 		
-		if(GameObject.FindGameObjectWithTag("Deadalien")) {
+		if(collision.gameObject.CompareTag("Deadalien")) {
 			hp -= gunaliendamage;
 			Money.startmoney += money;
 		}
@@ -58,6 +58,8 @@ public class TestAISpawnRobotAttack : MonoBehaviour
 	
 	void Update ()
 	{
+		// With no RobotAttacking object (the player is dead) it waits.
+		if (!GameObject.FindWithTag("RobotAttacking")) return;
 		target = GameObject.FindWithTag("RobotAttacking").transform;
 		
 		if (hp <= 0) {

@@ -50,32 +50,32 @@ public class TestAIZombi : MonoBehaviour
 	}
 	
 	void OnCollisionEnter(Collision collision) {
-		// Each tag present in the scene adds its damage and pays money once, whatever object hit.
-		if(GameObject.FindGameObjectWithTag("Dead")) {
+		// The tag of the object that hit picks its damage and pays money once.
+		if(collision.gameObject.CompareTag("Dead")) {
 			hp -= damage;
 			Money.startmoney += money;
 		}
-		if(GameObject.FindGameObjectWithTag("Deadgun")) {
+		if(collision.gameObject.CompareTag("Deadgun")) {
 			hp -= gundamage;	
 			Money.startmoney += money;
 		}
 		
-		if(GameObject.FindGameObjectWithTag("Deadalien")) {
+		if(collision.gameObject.CompareTag("Deadalien")) {
 			hp -= gunaliendamage;
 			Money.startmoney += money;
 		}
 		
-		if(GameObject.FindGameObjectWithTag("Pulemet")) {
+		if(collision.gameObject.CompareTag("Pulemet")) {
 			hp -= pulemetdamage;
 			Money.startmoney += money;
 		}
 		
-		if(GameObject.FindGameObjectWithTag("Rocket")) {
+		if(collision.gameObject.CompareTag("Rocket")) {
 			hp -= rocketdamage;
 			Money.startmoney += money;
 		}
 		
-		if(GameObject.FindGameObjectWithTag("Protank")) {
+		if(collision.gameObject.CompareTag("Protank")) {
 			hp -= protankdamage;	
 			Money.startmoney += money;
 		}
@@ -84,6 +84,8 @@ public class TestAIZombi : MonoBehaviour
 	
 	void Update ()
 	{
+		// With no RobotAttacking object (the player is dead) it waits.
+		if (!GameObject.FindWithTag("RobotAttacking")) return;
 		target = GameObject.FindWithTag("RobotAttacking").transform;
 		
 		// Destroy takes effect at the end of the frame, so the rest of this Update still runs once

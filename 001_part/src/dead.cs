@@ -21,7 +21,7 @@ public class dead : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider other) {
-		if (GameObject.FindWithTag ("Player") != null) {
+		if (other.gameObject.CompareTag("Player")) {
 			speed.hp = 0;
 			Time.timeScale = 0;
 		}

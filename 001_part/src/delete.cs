@@ -8,13 +8,14 @@ public class delete : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (GameObject.FindWithTag ("Player") != null) {
+		// With no Player left, dead's timer starts too; while one rides, only the trigger starts it.
+		if (GameObject.FindWithTag ("Player") == null) {
 			dead.deadknopka = true;
 		}
 	}
 
 	void OnTriggerEnter(Collider other) {
-		if (GameObject.FindWithTag("Player") != null) {
+		if (other.gameObject.CompareTag("Player")) {
 			// Removes the obstacle and starts the timer in dead that removes its target.
 			Destroy (obj1);
 			dead.deadknopka = true;

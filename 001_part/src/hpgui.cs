@@ -85,16 +85,15 @@ public class hpgui : MonoBehaviour
     }
 
     /// <summary>
-    /// The source is told apart by the other rigidbody's mass (1, 1.1, 1.6, 1.7) and by whether a
-    /// tagged object exists anywhere in the scene. The other collider needs a rigidbody, since
-    /// collision.rigidbody is null otherwise.
+    /// The source is told apart by the other rigidbody's mass (1, 1.1, 1.6, 1.7) and by the other
+    /// object's tag. Walls and the ground have no rigidbody, so collision.rigidbody is null then.
     /// </summary>
     public virtual void OnCollisionEnter(Collision collision)
     {
-        if (collision.rigidbody.mass.Equals(1f) && GameObject.FindGameObjectsWithTag("Mech") != null)
+        if (collision.rigidbody != null && collision.rigidbody.mass.Equals(1f) && collision.gameObject.CompareTag("Mech"))
             hp -= SpawnRobotDamage;
 
-        if (collision.rigidbody.mass.Equals(1f) && GameObject.FindGameObjectWithTag("Sphere"))
+        if (collision.rigidbody != null && collision.rigidbody.mass.Equals(1f) && collision.gameObject.CompareTag("Sphere"))
         {
             // Armour halves health loss and the hit also refunds 2. With damage 10 and levelbroni
             // 2, hp goes 100 -> 97 and bronia loses the full 10.
@@ -102,28 +101,28 @@ public class hpgui : MonoBehaviour
             bronia -= damage;
         }
 
-        if (GameObject.FindGameObjectWithTag("robotdamage"))
+        if (collision.gameObject.CompareTag("robotdamage"))
         {
             hp = hp + 2 - robotdamage / levelbroni;
-            bronia -= damage;
+            bronia -= robotdamage;
         }
 
-        if (GameObject.FindGameObjectWithTag("mixamodamage"))
+        if (collision.gameObject.CompareTag("mixamodamage"))
         {
             hp = hp + 2 - mixamodamage / levelbroni;
-            bronia -= damage;
+            bronia -= mixamodamage;
         }
 
-        if (collision.rigidbody.mass.Equals(1.1f) && GameObject.FindGameObjectWithTag("Sphere"))
+        if (collision.rigidbody != null && collision.rigidbody.mass.Equals(1.1f) && collision.gameObject.CompareTag("Sphere"))
         {
             hp = hp + 2 - pushkadamage / levelbroni;
-            bronia -= damage;
+            bronia -= pushkadamage;
         }
 
-        if (collision.rigidbody.mass.Equals(1.6f) && GameObject.FindGameObjectWithTag("LIFE"))
+        if (collision.rigidbody != null && collision.rigidbody.mass.Equals(1.6f) && collision.gameObject.CompareTag("LIFE"))
             hp += givelife;
 
-        if (collision.rigidbody.mass.Equals(1.7f) && GameObject.FindGameObjectWithTag("bronia"))
+        if (collision.rigidbody != null && collision.rigidbody.mass.Equals(1.7f) && collision.gameObject.CompareTag("bronia"))
             bronia += givebronia;
     }
 

@@ -20,9 +20,8 @@ public class levelcomplete : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        // Checks for a RobotAttacking object anywhere in the scene, not the entering collider. It
-        // then pauses time and swaps menus.
-        if (GameObject.FindWithTag("RobotAttacking"))
+        // Only the player (RobotAttacking) entering pauses time and swaps menus.
+        if (other.gameObject.CompareTag("RobotAttacking"))
         {
             Time.timeScale = 0;
             menulevel.enabled = true;

@@ -82,7 +82,7 @@ public class magazzavod : MonoBehaviour
 	public virtual void OnGUI () 
 	{
 		GUI.skin=guiskin;
-		if(scriptoff!=true && on==true)
+		if(scriptoff!=true && on==true && pushka.rigidbody.mass==2)
 		{
 			// While the menu is open, the game is paused and test.touch is cleared. Every button
 			// that closes the menu must set both masses back to 1, restore timeScale to 1 and set

@@ -15,8 +15,8 @@ public class planetrigger : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		// Only checks that some object tagged Player exists, not that other is the player.
-		if (GameObject.FindWithTag("Player"))
+		// Only the player finishes the level.
+		if (other.gameObject.CompareTag("Player"))
 		{
 			Time.timeScale = 0; ;
 			leveltrue.ax = true;

@@ -40,24 +40,23 @@ public class pushkahp : MonoBehaviour
     }
 
     /// <summary>
-    /// Tags are searched scene-wide, so one collision can apply all three damages. That is 48.5 in
-    /// total, against a default hp of 50, and it pays money once per matching tag.
+    /// The tag of the object that hit picks one damage, and the hit pays money once.
     /// </summary>
     public virtual void OnCollisionEnter(Collision collision)
     {
-        if (GameObject.FindGameObjectWithTag("Dead"))
+        if (collision.gameObject.CompareTag("Dead"))
         {
             hp -= damage;
             Money.startmoney += money;
         }
 
-        if (GameObject.FindGameObjectWithTag("Deadgun"))
+        if (collision.gameObject.CompareTag("Deadgun"))
         {
             hp -= gundamage;
             Money.startmoney += money;
         }
 
-        if (GameObject.FindGameObjectWithTag("Deadalien"))
+        if (collision.gameObject.CompareTag("Deadalien"))
         {
             hp -= gunaliendamage;
             Money.startmoney += money;

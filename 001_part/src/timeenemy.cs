@@ -172,6 +172,8 @@ void OnGUI()
 {
 // Always true. The comparisons below just test that a spawner is enabled.
 bool on1=true;
+// OnGUI runs for several GUI events a frame; the countdowns take the frame's time on its repaint only.
+float delta=Event.current.type==EventType.Repaint ? Time.deltaTime : 0;
 
 GUI.skin=guiskin;
 
@@ -190,11 +192,11 @@ if (endleveltd.timetarget==0)
 
 if(on==2)
 {
-// timer advances once per OnGUI call, not once per frame. lavetimer is refreshed here, before the
+// timer advances once per frame, on the repaint. lavetimer is refreshed here, before the
 // button check, so an early call pays for the time left as of this call.
 if(spawn2!=null && knopka==2 && spawn.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave2-timer;
  }
 // The automatic spawn is checked before the button. Both paths increment knopka, so once one
@@ -221,7 +223,7 @@ if(on==3)
 {
 if(spawn3!=null && knopka==3 && spawn2.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave3-timer;
  }
 if(spawn3!=null && knopka==3 && spawn2.enabled==on1 && timer>=timewave3)
@@ -244,7 +246,7 @@ if(on==4)
 {
 if(spawn4!=null && knopka==4 && spawn3.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave4-timer;
  }
 if(spawn4!=null && knopka==4 && spawn3.enabled==on1 && timer>=timewave4)
@@ -267,7 +269,7 @@ if(on==5)
 {
 if(spawn5!=null && knopka==5 && spawn4.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave5-timer;
  }
 if(spawn5!=null && knopka==5 && spawn4.enabled==on1 && timer>=timewave5)
@@ -290,7 +292,7 @@ if(on==6)
 {
 if(spawn6!=null && knopka==6 && spawn5.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave6-timer;
  }
 if(spawn6!=null && knopka==6 && spawn5.enabled==on1 && timer>=timewave6)
@@ -313,7 +315,7 @@ if(on==7)
 {
 if(spawn7!=null && knopka==7 && spawn6.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave7-timer;
  }
 if(spawn7!=null && knopka==7 && spawn6.enabled==on1 && timer>=timewave7)
@@ -336,7 +338,7 @@ if(on==8)
 {
 if(spawn8!=null && knopka==8 && spawn7.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave8-timer;
  }
 if(spawn8!=null && knopka==8 && spawn7.enabled==on1 && timer>=timewave8)
@@ -359,7 +361,7 @@ if(on==9)
 {
 if(spawn9!=null && knopka==9 && spawn8.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave9-timer;
  }
 if(spawn9!=null && knopka==9 && spawn8.enabled==on1 && timer>=timewave9)
@@ -382,7 +384,7 @@ if(on==10)
 {
 if(spawn10!=null && knopka==10 && spawn9.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave10-timer;
  }
 if(spawn10!=null && knopka==10 && spawn9.enabled==on1 && timer>=timewave10)
@@ -405,7 +407,7 @@ if(on==11)
 {
 if(spawn11!=null && knopka==11 && spawn10.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave11-timer;
  }
 if(spawn11!=null && knopka==11 && spawn10.enabled==on1 && timer>=timewave11)
@@ -428,7 +430,7 @@ if(on==12)
 {
 if(spawn12!=null && knopka==12 && spawn11.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave12-timer;
  }
 if(spawn12!=null && knopka==12 && spawn11.enabled==on1 && timer>=timewave12)
@@ -451,7 +453,7 @@ if(on==13)
 {
 if(spawn13!=null && knopka==13 && spawn12.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave13-timer;
  }
 if(spawn13!=null && knopka==13 && spawn12.enabled==on1 && timer>=timewave13)
@@ -474,7 +476,7 @@ if(on==14)
 {
 if(spawn14!=null && knopka==14 && spawn13.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave14-timer;
  }
 if(spawn14!=null && knopka==14 && spawn13.enabled==on1 && timer>=timewave14)
@@ -497,7 +499,7 @@ if(on==15)
 {
 if(spawn15!=null && knopka==15 && spawn14.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave15-timer;
  }
 if(spawn15!=null && knopka==15 && spawn14.enabled==on1 && timer>=timewave15)
@@ -520,7 +522,7 @@ if(on==16)
 {
 if(spawn16!=null && knopka==16 && spawn15.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave16-timer;
  }
 if(spawn16!=null && knopka==16 && spawn15.enabled==on1 && timer>=timewave16)
@@ -543,7 +545,7 @@ if(on==17)
 {
 if(spawn17!=null && knopka==17 && spawn16.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave17-timer;
  }
 if(spawn17!=null && knopka==17 && spawn16.enabled==on1 && timer>=timewave17)
@@ -566,7 +568,7 @@ if(on==18)
 {
 if(spawn18!=null && knopka==18 && spawn17.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave18-timer;
  }
 if(spawn18!=null && knopka==18 && spawn17.enabled==on1 && timer>=timewave18)
@@ -589,7 +591,7 @@ if(on==19)
 {
 if(spawn19!=null && knopka==19 && spawn18.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave19-timer;
  }
 if(spawn19!=null && knopka==19 && spawn18.enabled==on1 && timer>=timewave19)
@@ -612,7 +614,7 @@ if(on==20)
 {
 if(spawn20!=null && knopka==20 && spawn19.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave20-timer;
  }
 if(spawn20!=null && knopka==20 && spawn19.enabled==on1 && timer>=timewave20)
@@ -635,7 +637,7 @@ if(on==21)
 {
 if(spawn21!=null && knopka==21 && spawn20.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave21-timer;
  }
 if(spawn21!=null && knopka==21 && spawn20.enabled==on1 && timer>=timewave21)
@@ -658,7 +660,7 @@ if(on==22)
 {
 if(spawn22!=null && knopka==22 && spawn21.enabled==on1)
  {
-  timer=timer+Time.deltaTime;
+  timer=timer+delta;
   lavetimer=timewave22-timer;
  }
 if(spawn22!=null && knopka==22 && spawn21.enabled==on1 && timer>=timewave22)

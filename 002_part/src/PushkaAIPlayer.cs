@@ -19,6 +19,8 @@ public class PushkaAIPlayer : MonoBehaviour {
 
     {
 		go = GameObject.FindGameObjectWithTag("Sphere");
+		// With no sphere in the level the gun holds still until one comes.
+		if (go == null) return;
 		target = go.transform;
         // Out of range the speed drops to 0 and the Slerp holds the current rotation; a
         // seeDistance of 0 keeps it still.

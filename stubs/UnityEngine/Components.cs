@@ -81,14 +81,16 @@ namespace UnityEngine
 		public Vector3 size = new Vector3(1, 1, 1);
 	}
 
-	// What the host hands to OnCollisionEnter: the other body.
+	// What the host hands to OnCollisionEnter: the other object, and its body if it has one.
 	public class Collision
 	{
+		public GameObject gameObject;
 		public Rigidbody rigidbody;
 
-		public Collision(Rigidbody other)
+		public Collision(GameObject other)
 		{
-			rigidbody = other;
+			gameObject = other;
+			rigidbody = other.GetComponent<Rigidbody>();
 		}
 	}
 

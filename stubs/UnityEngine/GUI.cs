@@ -4,6 +4,15 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
+	public enum EventType { MouseUp, Repaint }
+
+	// The GUI event that the current OnGUI call handles.
+	public class Event
+	{
+		public static readonly Event current = new Event();
+		public EventType type;
+	}
+
 	public static class GUI
 	{
 		public delegate void WindowFunction(int id);

@@ -48,7 +48,7 @@ namespace UnityEngine
 			get { return loads.AsReadOnly(); }
 		}
 
-		// What the last GUI pass drew, a line a control.
+		// What the last repaint drew, a line a control.
 		public static List<string> Drawn
 		{
 			get { return drawn.ConvertAll(c => c.ToString()); }
@@ -113,11 +113,17 @@ namespace UnityEngine
 					if (Live(b) && b.started)
 						Call(b, "Update", null);
 				Sweep();
-				drawn = new List<Control>();
-				foreach (MonoBehaviour b in scripts)
-					if (Live(b) && b.started)
-						Call(b, "OnGUI", null);
-				clicks.Clear();
+				// OnGUI runs once for each GUI event of the frame: the clicks' event, then the repaint,
+				// whose drawing is what Drawn shows.
+				foreach (EventType type in new[] { EventType.MouseUp, EventType.Repaint })
+				{
+					Event.current.type = type;
+					drawn = new List<Control>();
+					foreach (MonoBehaviour b in scripts)
+						if (Live(b) && b.started)
+							Call(b, "OnGUI", null);
+					clicks.Clear();
+				}
 				Sweep();
 				if (askedIndex != -2)
 				{
