@@ -188,14 +188,13 @@
 	 /// The stats come from TestAIZombi statics; the health lines read the shared player statics.
 	 /// </summary>
 	 public virtual  void  OnGUI (){
-		var a = true;
-		if(gunmenu.enabled == a)
+		if(gunmenu.enabled)
 		{
 		GUI.Label (new Rect(0,80,100,40), "Damage: "+ TestAIZombi.damage.ToString()); // инвентарь
 		GUI.Label (new Rect(0,100,100,40), "Gundamage: "+ TestAIZombi.gundamage.ToString()); // инвентарь
 		GUI.Label (new Rect(0,120,200,40), "Gunaliendamage: "+ TestAIZombi.gunaliendamage.ToString()); // инвентарь
 		}
-		if(hpmenu.enabled == a)
+		if(hpmenu.enabled)
 		{
 		GUI.Label (new Rect(0,200,100,40), "Player Hp: "+ hp.ToString()); // инвентарь
 		GUI.Label (new Rect(0,300,300,90), "bronia: "+ bronia.ToString()); // инвентарь

@@ -15,9 +15,7 @@ public class GoMenu : MonoBehaviour {
     }
 
     void Update() {
-        bool k;
-        k = true;
-        if (Menu.resume == k)
+        if (Menu.resume)
             menu.enabled = false;
     }
 

@@ -15,11 +15,9 @@ public class MAINMenutd : MonoBehaviour {
     }
 
     void Update() {
-        bool k;
-        k = true;
         // Forced every frame so a pause left from another screen cannot freeze this one.
         Time.timeScale = 1;
-        if (onlevel == k)
+        if (onlevel)
         {
             level.enabled = true;
         }

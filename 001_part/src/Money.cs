@@ -36,12 +36,11 @@ public class Money : MonoBehaviour{
 			return;
 		}
 		 public virtual  void  OnGUI (){
-		var a = true;
-		if(hpmenu.enabled == a)
+		if(hpmenu.enabled)
 		GUI.Label (new Rect(0,400,200,40), "$" + startmoney); // инвентарь
 		// Both menus draw at the same rectangle, so when both are on the label is drawn twice in
 		// one place.
-		if(gunmenu.enabled == a)
+		if(gunmenu.enabled)
 		GUI.Label (new Rect(0,400,200,40), "$" + startmoney); // инвентарь
 			return;
 		}

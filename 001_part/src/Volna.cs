@@ -12,7 +12,6 @@ public class Volna : MonoBehaviour {
 		attackTimer = 0; //Присваиваем переменной значение
 	}
 	public virtual void Update () { //Фунция апдейт вызывающаяся каждый кадр
-		var a = this;
 		if (zonatarget.enemy != null) { //Если у зоны нет цели, ничего не делаем
 			target = zonatarget.enemy; //Присваиваем таргет пушке
 		if(!(attackTimer <= 0)) {
@@ -24,7 +23,7 @@ public class Volna : MonoBehaviour {
 		// Firing needs the timer to be exactly 0, which the clamp above guarantees once the
 		// cooldown has run out.
 		if ((attackTimer == 0) && (!(Vector3.Distance(transform.position,target.transform.position) >= attackDistance))) { //Если кулдаун равен 0 и цель ближе дистанции атаки
-			a.Attack(); //Атака пуль
+			Attack(); //Атака пуль
 			}
 		}
 	}

@@ -14,35 +14,34 @@ public class ab : MonoBehaviour
 	public bool level5;
 	public virtual void Start()
 	{
-		var active = true;
 		// Later checks override earlier ones, so the highest set level wins; with none set, the
 		// serialized values stay.
-		if (level0 == active)
+		if (level0)
 		{
 			money = 2;
 			timeout = 2;
 		}
-		if (level1 == active)
+		if (level1)
 		{
 			money = 4;
 			timeout = 2;
 		}
-		if (level2 == active)
+		if (level2)
 		{
 			money = 6;
 			timeout = 2;
 		}
-		if (level3 == active)
+		if (level3)
 		{
 			money = 8;
 			timeout = 2;
 		}
-		if (level4 == active)
+		if (level4)
 		{
 			money = 10;
 			timeout = 2;
 		}
-		if (level5 == active)
+		if (level5)
 		{
 			money = 12;
 			timeout = 2;

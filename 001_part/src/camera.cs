@@ -25,17 +25,15 @@ public class camera : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-
         // While cam1 is active, cam3 follows menu.vozvrat. While knopka1 is false, cam3 is forced
         // on whatever vozvrat is.
-        if (cam1.active == flag && menu.vozvrat == flag)
+        if (cam1.active && menu.vozvrat)
             cam3.camera.enabled = true;
 
-        if (cam1.active == flag && !menu.vozvrat)
+        if (cam1.active && !menu.vozvrat)
             cam3.camera.enabled = false;
 
-        if (!knopka1 && menu.vozvrat == flag)
+        if (!knopka1 && menu.vozvrat)
             cam3.camera.enabled = true;
 
         if (!knopka1 && !menu.vozvrat)
@@ -44,9 +42,8 @@ public class camera : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag = true;
         // Buttons are drawn only at normal time scale, so they vanish while paused.
-        if (Time.timeScale == 1 && knopka1 == flag && GUI.Button(new Rect(150, 80, 60, 40), "Camera"))
+        if (Time.timeScale == 1 && knopka1 && GUI.Button(new Rect(150, 80, 60, 40), "Camera"))
         {
             cam1.active = false;
             cam3.camera.enabled = true;
@@ -54,7 +51,7 @@ public class camera : MonoBehaviour
             knopka2 = true;
         }
 
-        if (Time.timeScale == 1 && knopka2 == flag && GUI.Button(new Rect(150, 80, 60, 40), "Camera"))
+        if (Time.timeScale == 1 && knopka2 && GUI.Button(new Rect(150, 80, 60, 40), "Camera"))
         {
             cam1.active = true;
             cam3.camera.enabled = false;

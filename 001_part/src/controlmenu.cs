@@ -35,11 +35,9 @@ public class controlmenu : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag;
-        flag = true;
-        if (option.enabled == flag)
+        if (option.enabled)
             mode.enabled = false;
-        if (MAINMenu.vozvrat2 == flag)
+        if (MAINMenu.vozvrat2)
         {
             mainmenu.enabled = true;
             option.enabled = false;
@@ -47,7 +45,7 @@ public class controlmenu : MonoBehaviour
 
         // back true shows the main menu and false shows the mode menu, so exactly one of the two
         // is on.
-        if (back == flag)
+        if (back)
         {
             mainmenu.enabled = true;
             mode.enabled = false;

@@ -19,14 +19,12 @@ public class gomenudead : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag;
-        flag = true;
         if (CharacterAnimation.hp > 0)
             dead.enabled = false;
         if (CharacterAnimation.hp <= 0)
             dead.enabled = true;
         // This check comes last, so an open pause menu overrides the death screen even at zero hp.
-        if (menu.enabled == flag)
+        if (menu.enabled)
             dead.enabled = false;
     }
 

@@ -173,20 +173,19 @@ public class lave : MonoBehaviour {
 	/// both true give 180.
 	/// </summary>
 	public virtual void Start () {
-		var a = true;
-		if (lv7 == a) {
+		if (lv7) {
 			startmoney = 40;
 		}
-		if (lv8 == a) {
+		if (lv8) {
 			startmoney = 240;
 		}
-		if (lv9 == a) {
+		if (lv9) {
 			startmoney = 80;
 		}
-		if (lv11 == a) {
+		if (lv11) {
 			startmoney = 100;
 		}
-		if (lv14 == a) {
+		if (lv14) {
 			startmoney = 180;
 		}
 		// With no level flag set, the default start is 20.

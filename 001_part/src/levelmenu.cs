@@ -29,11 +29,9 @@ public class levelmenu : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag;
-        flag = true;
         // The main menu panel is switched off while onlevel is set, and the Back button clears
         // onlevel again.
-        if (mainmenu != null && mainmenu.onlevel == flag)
+        if (mainmenu != null && mainmenu.onlevel)
             mainmenu.enabled = false;
     }
 

@@ -19,7 +19,6 @@ public class resets : MonoBehaviour {
 	
 	
     public virtual void OnGUI() {
-		bool a = true;
         GUI.skin=(GUISkin)guiskin;
 		// The window rect is rebuilt each OnGUI call, so dragging the window never keeps its
 		// position.
@@ -36,7 +35,7 @@ public class resets : MonoBehaviour {
 			levelsmenu.enabled=false;
 			}
         // The window stays on screen while knopka is true; both Yes and No clear it.
-        if(knopka==a)windowRect=GUI.Window(0, windowRect, id => DoMyWindow(id), "Are you sure?");
+        if(knopka)windowRect=GUI.Window(0, windowRect, id => DoMyWindow(id), "Are you sure?");
 		}		}
 	public virtual void DoMyWindow(float windowID) {		
 	if(GUI.Button(new Rect((Screen.width/120),

@@ -15,12 +15,11 @@ public class socket : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // knopka turns true after a 10 s cooldown. While it stays true, the timer is held at 0, so
         // the next cooldown starts only after firing.
         timer += Time.deltaTime;
 
-        if (knopka == flag)
+        if (knopka)
             timer = 0;
 
         if (!(timer < 10f))
@@ -32,9 +31,8 @@ public class socket : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag = true;
         // The button is evaluated first, so it is always drawn but fires only when ready.
-        if (GUI.Button(new Rect(200, 100, 50, 50), "Socket") && knopka == flag)
+        if (GUI.Button(new Rect(200, 100, 50, 50), "Socket") && knopka)
         {
             knopka = false;
             Rigidbody rigidbody = null;

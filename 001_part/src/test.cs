@@ -10,11 +10,10 @@ public class test : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		var active = true;
 		// touch is static and never cleared here, so one false magaz.knopka enables taps for good.
 		if (!magaz.knopka)
 		    touch = true;
-		if (touch == active)
+		if (touch)
 		{
 			for (int index = 0; index < Input.touchCount; index++)
 			{

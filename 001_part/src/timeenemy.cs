@@ -170,8 +170,6 @@ void Update ()
 
 void OnGUI()
 {
-// Always true. The comparisons below just test that a spawner is enabled.
-bool on1=true;
 // OnGUI runs for several GUI events a frame; the countdowns take the frame's time on its repaint only.
 float delta=Event.current.type==EventType.Repaint ? Time.deltaTime : 0;
 
@@ -194,20 +192,20 @@ if(on==2)
 {
 // timer advances once per frame, on the repaint. lavetimer is refreshed here, before the
 // button check, so an early call pays for the time left as of this call.
-if(spawn2!=null && knopka==2 && spawn.enabled==on1)
+if(spawn2!=null && knopka==2 && spawn.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave2-timer;
  }
 // The automatic spawn is checked before the button. Both paths increment knopka, so once one
 // fires, the other fails its knopka test in the same call and a wave is never released twice.
-if(spawn2!=null && knopka==2 && spawn.enabled==on1 && timer>=timewave2)
+if(spawn2!=null && knopka==2 && spawn.enabled && timer>=timewave2)
  {
   spawn2.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn2!=null && knopka==2 && spawn.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave2")) 
+if(spawn2!=null && knopka==2 && spawn.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave2")) 
  {
   spawn2.enabled=true;
   timer=0;
@@ -221,18 +219,18 @@ if(spawn2!=null && knopka==2 && spawn.enabled==on1 && GUI.Button(new Rect(x, y, 
 
 if(on==3)
 {
-if(spawn3!=null && knopka==3 && spawn2.enabled==on1)
+if(spawn3!=null && knopka==3 && spawn2.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave3-timer;
  }
-if(spawn3!=null && knopka==3 && spawn2.enabled==on1 && timer>=timewave3)
+if(spawn3!=null && knopka==3 && spawn2.enabled && timer>=timewave3)
  {
   spawn3.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn3!=null && knopka==3 && spawn2.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave3")) 
+if(spawn3!=null && knopka==3 && spawn2.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave3")) 
  {
   spawn3.enabled=true;
   timer=0;
@@ -244,18 +242,18 @@ if(spawn3!=null && knopka==3 && spawn2.enabled==on1 && GUI.Button(new Rect(x, y,
 
 if(on==4)
 {
-if(spawn4!=null && knopka==4 && spawn3.enabled==on1)
+if(spawn4!=null && knopka==4 && spawn3.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave4-timer;
  }
-if(spawn4!=null && knopka==4 && spawn3.enabled==on1 && timer>=timewave4)
+if(spawn4!=null && knopka==4 && spawn3.enabled && timer>=timewave4)
  {
   spawn4.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn4!=null && knopka==4 && spawn.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave4")) 
+if(spawn4!=null && knopka==4 && spawn.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave4")) 
  {
   spawn4.enabled=true;
   timer=0;
@@ -267,18 +265,18 @@ if(spawn4!=null && knopka==4 && spawn.enabled==on1 && GUI.Button(new Rect(x, y, 
 
 if(on==5)
 {
-if(spawn5!=null && knopka==5 && spawn4.enabled==on1)
+if(spawn5!=null && knopka==5 && spawn4.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave5-timer;
  }
-if(spawn5!=null && knopka==5 && spawn4.enabled==on1 && timer>=timewave5)
+if(spawn5!=null && knopka==5 && spawn4.enabled && timer>=timewave5)
  {
   spawn5.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn5!=null && knopka==5 && spawn4.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave5")) 
+if(spawn5!=null && knopka==5 && spawn4.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave5")) 
  {
   spawn5.enabled=true;
   timer=0;
@@ -290,18 +288,18 @@ if(spawn5!=null && knopka==5 && spawn4.enabled==on1 && GUI.Button(new Rect(x, y,
 
 if(on==6)
 {
-if(spawn6!=null && knopka==6 && spawn5.enabled==on1)
+if(spawn6!=null && knopka==6 && spawn5.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave6-timer;
  }
-if(spawn6!=null && knopka==6 && spawn5.enabled==on1 && timer>=timewave6)
+if(spawn6!=null && knopka==6 && spawn5.enabled && timer>=timewave6)
  {
   spawn6.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn6!=null && knopka==6 && spawn5.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave6")) 
+if(spawn6!=null && knopka==6 && spawn5.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave6")) 
  {
   spawn6.enabled=true;
   timer=0;
@@ -313,18 +311,18 @@ if(spawn6!=null && knopka==6 && spawn5.enabled==on1 && GUI.Button(new Rect(x, y,
 
 if(on==7)
 {
-if(spawn7!=null && knopka==7 && spawn6.enabled==on1)
+if(spawn7!=null && knopka==7 && spawn6.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave7-timer;
  }
-if(spawn7!=null && knopka==7 && spawn6.enabled==on1 && timer>=timewave7)
+if(spawn7!=null && knopka==7 && spawn6.enabled && timer>=timewave7)
  {
   spawn7.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn7!=null && knopka==7 && spawn6.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave7")) 
+if(spawn7!=null && knopka==7 && spawn6.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave7")) 
  {
   spawn7.enabled=true;
   timer=0;
@@ -336,18 +334,18 @@ if(spawn7!=null && knopka==7 && spawn6.enabled==on1 && GUI.Button(new Rect(x, y,
 
 if(on==8)
 {
-if(spawn8!=null && knopka==8 && spawn7.enabled==on1)
+if(spawn8!=null && knopka==8 && spawn7.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave8-timer;
  }
-if(spawn8!=null && knopka==8 && spawn7.enabled==on1 && timer>=timewave8)
+if(spawn8!=null && knopka==8 && spawn7.enabled && timer>=timewave8)
  {
   spawn8.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn8!=null && knopka==8 && spawn7.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave8")) 
+if(spawn8!=null && knopka==8 && spawn7.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave8")) 
  {
   spawn8.enabled=true;
   timer=0;
@@ -359,18 +357,18 @@ if(spawn8!=null && knopka==8 && spawn7.enabled==on1 && GUI.Button(new Rect(x, y,
 
 if(on==9)
 {
-if(spawn9!=null && knopka==9 && spawn8.enabled==on1)
+if(spawn9!=null && knopka==9 && spawn8.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave9-timer;
  }
-if(spawn9!=null && knopka==9 && spawn8.enabled==on1 && timer>=timewave9)
+if(spawn9!=null && knopka==9 && spawn8.enabled && timer>=timewave9)
  {
   spawn9.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn9!=null && knopka==9 && spawn8.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave9")) 
+if(spawn9!=null && knopka==9 && spawn8.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave9")) 
  {
   spawn9.enabled=true;
   timer=0;
@@ -382,18 +380,18 @@ if(spawn9!=null && knopka==9 && spawn8.enabled==on1 && GUI.Button(new Rect(x, y,
 
 if(on==10)
 {
-if(spawn10!=null && knopka==10 && spawn9.enabled==on1)
+if(spawn10!=null && knopka==10 && spawn9.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave10-timer;
  }
-if(spawn10!=null && knopka==10 && spawn9.enabled==on1 && timer>=timewave10)
+if(spawn10!=null && knopka==10 && spawn9.enabled && timer>=timewave10)
  {
   spawn10.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn10!=null && knopka==10 && spawn9.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave10")) 
+if(spawn10!=null && knopka==10 && spawn9.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave10")) 
  {
   spawn10.enabled=true;
   timer=0;
@@ -405,18 +403,18 @@ if(spawn10!=null && knopka==10 && spawn9.enabled==on1 && GUI.Button(new Rect(x, 
 
 if(on==11)
 {
-if(spawn11!=null && knopka==11 && spawn10.enabled==on1)
+if(spawn11!=null && knopka==11 && spawn10.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave11-timer;
  }
-if(spawn11!=null && knopka==11 && spawn10.enabled==on1 && timer>=timewave11)
+if(spawn11!=null && knopka==11 && spawn10.enabled && timer>=timewave11)
  {
   spawn11.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn11!=null && knopka==11 && spawn10.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave11")) 
+if(spawn11!=null && knopka==11 && spawn10.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave11")) 
  {
   spawn11.enabled=true;
   timer=0;
@@ -428,18 +426,18 @@ if(spawn11!=null && knopka==11 && spawn10.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==12)
 {
-if(spawn12!=null && knopka==12 && spawn11.enabled==on1)
+if(spawn12!=null && knopka==12 && spawn11.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave12-timer;
  }
-if(spawn12!=null && knopka==12 && spawn11.enabled==on1 && timer>=timewave12)
+if(spawn12!=null && knopka==12 && spawn11.enabled && timer>=timewave12)
  {
   spawn12.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn12!=null && knopka==12 && spawn11.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave12")) 
+if(spawn12!=null && knopka==12 && spawn11.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave12")) 
  {
   spawn12.enabled=true;
   timer=0;
@@ -451,18 +449,18 @@ if(spawn12!=null && knopka==12 && spawn11.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==13)
 {
-if(spawn13!=null && knopka==13 && spawn12.enabled==on1)
+if(spawn13!=null && knopka==13 && spawn12.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave13-timer;
  }
-if(spawn13!=null && knopka==13 && spawn12.enabled==on1 && timer>=timewave13)
+if(spawn13!=null && knopka==13 && spawn12.enabled && timer>=timewave13)
  {
   spawn13.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn13!=null && knopka==13 && spawn12.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave13")) 
+if(spawn13!=null && knopka==13 && spawn12.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave13")) 
  {
   spawn13.enabled=true;
   timer=0;
@@ -474,18 +472,18 @@ if(spawn13!=null && knopka==13 && spawn12.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==14)
 {
-if(spawn14!=null && knopka==14 && spawn13.enabled==on1)
+if(spawn14!=null && knopka==14 && spawn13.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave14-timer;
  }
-if(spawn14!=null && knopka==14 && spawn13.enabled==on1 && timer>=timewave14)
+if(spawn14!=null && knopka==14 && spawn13.enabled && timer>=timewave14)
  {
   spawn14.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn14!=null && knopka==14 && spawn13.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave14")) 
+if(spawn14!=null && knopka==14 && spawn13.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave14")) 
  {
   spawn14.enabled=true;
   timer=0;
@@ -497,18 +495,18 @@ if(spawn14!=null && knopka==14 && spawn13.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==15)
 {
-if(spawn15!=null && knopka==15 && spawn14.enabled==on1)
+if(spawn15!=null && knopka==15 && spawn14.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave15-timer;
  }
-if(spawn15!=null && knopka==15 && spawn14.enabled==on1 && timer>=timewave15)
+if(spawn15!=null && knopka==15 && spawn14.enabled && timer>=timewave15)
  {
   spawn15.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn15!=null && knopka==15 && spawn14.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave15")) 
+if(spawn15!=null && knopka==15 && spawn14.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave15")) 
  {
   spawn15.enabled=true;
   timer=0;
@@ -520,18 +518,18 @@ if(spawn15!=null && knopka==15 && spawn14.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==16)
 {
-if(spawn16!=null && knopka==16 && spawn15.enabled==on1)
+if(spawn16!=null && knopka==16 && spawn15.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave16-timer;
  }
-if(spawn16!=null && knopka==16 && spawn15.enabled==on1 && timer>=timewave16)
+if(spawn16!=null && knopka==16 && spawn15.enabled && timer>=timewave16)
  {
   spawn16.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn16!=null && knopka==16 && spawn15.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave16")) 
+if(spawn16!=null && knopka==16 && spawn15.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave16")) 
  {
   spawn16.enabled=true;
   timer=0;
@@ -543,18 +541,18 @@ if(spawn16!=null && knopka==16 && spawn15.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==17)
 {
-if(spawn17!=null && knopka==17 && spawn16.enabled==on1)
+if(spawn17!=null && knopka==17 && spawn16.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave17-timer;
  }
-if(spawn17!=null && knopka==17 && spawn16.enabled==on1 && timer>=timewave17)
+if(spawn17!=null && knopka==17 && spawn16.enabled && timer>=timewave17)
  {
   spawn17.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn17!=null && knopka==17 && spawn16.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave17")) 
+if(spawn17!=null && knopka==17 && spawn16.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave17")) 
  {
   spawn17.enabled=true;
   timer=0;
@@ -566,18 +564,18 @@ if(spawn17!=null && knopka==17 && spawn16.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==18)
 {
-if(spawn18!=null && knopka==18 && spawn17.enabled==on1)
+if(spawn18!=null && knopka==18 && spawn17.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave18-timer;
  }
-if(spawn18!=null && knopka==18 && spawn17.enabled==on1 && timer>=timewave18)
+if(spawn18!=null && knopka==18 && spawn17.enabled && timer>=timewave18)
  {
   spawn18.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn18!=null && knopka==18 && spawn17.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave18")) 
+if(spawn18!=null && knopka==18 && spawn17.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave18")) 
  {
   spawn18.enabled=true;
   timer=0;
@@ -589,18 +587,18 @@ if(spawn18!=null && knopka==18 && spawn17.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==19)
 {
-if(spawn19!=null && knopka==19 && spawn18.enabled==on1)
+if(spawn19!=null && knopka==19 && spawn18.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave19-timer;
  }
-if(spawn19!=null && knopka==19 && spawn18.enabled==on1 && timer>=timewave19)
+if(spawn19!=null && knopka==19 && spawn18.enabled && timer>=timewave19)
  {
   spawn19.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn19!=null && knopka==19 && spawn18.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave19")) 
+if(spawn19!=null && knopka==19 && spawn18.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave19")) 
  {
   spawn19.enabled=true;
   timer=0;
@@ -612,18 +610,18 @@ if(spawn19!=null && knopka==19 && spawn18.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==20)
 {
-if(spawn20!=null && knopka==20 && spawn19.enabled==on1)
+if(spawn20!=null && knopka==20 && spawn19.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave20-timer;
  }
-if(spawn20!=null && knopka==20 && spawn19.enabled==on1 && timer>=timewave20)
+if(spawn20!=null && knopka==20 && spawn19.enabled && timer>=timewave20)
  {
   spawn20.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn20!=null && knopka==20 && spawn19.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave20")) 
+if(spawn20!=null && knopka==20 && spawn19.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave20")) 
  {
   spawn20.enabled=true;
   timer=0;
@@ -635,18 +633,18 @@ if(spawn20!=null && knopka==20 && spawn19.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==21)
 {
-if(spawn21!=null && knopka==21 && spawn20.enabled==on1)
+if(spawn21!=null && knopka==21 && spawn20.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave21-timer;
  }
-if(spawn21!=null && knopka==21 && spawn20.enabled==on1 && timer>=timewave21)
+if(spawn21!=null && knopka==21 && spawn20.enabled && timer>=timewave21)
  {
   spawn21.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn21!=null && knopka==21 && spawn20.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave21")) 
+if(spawn21!=null && knopka==21 && spawn20.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave21")) 
  {
   spawn21.enabled=true;
   timer=0;
@@ -658,18 +656,18 @@ if(spawn21!=null && knopka==21 && spawn20.enabled==on1 && GUI.Button(new Rect(x,
 
 if(on==22)
 {
-if(spawn22!=null && knopka==22 && spawn21.enabled==on1)
+if(spawn22!=null && knopka==22 && spawn21.enabled)
  {
   timer=timer+delta;
   lavetimer=timewave22-timer;
  }
-if(spawn22!=null && knopka==22 && spawn21.enabled==on1 && timer>=timewave22)
+if(spawn22!=null && knopka==22 && spawn21.enabled && timer>=timewave22)
  {
   spawn22.enabled=true;
   timer=0;
   knopka=knopka+1;
  }
-if(spawn22!=null && knopka==22 && spawn21.enabled==on1 && GUI.Button(new Rect(x, y, xscale, yscale), "Wave22")) 
+if(spawn22!=null && knopka==22 && spawn21.enabled && GUI.Button(new Rect(x, y, xscale, yscale), "Wave22")) 
  {
   spawn22.enabled=true;
   timer=0;
