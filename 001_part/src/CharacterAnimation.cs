@@ -16,40 +16,40 @@
 	 public AnimationClip  walkLeft;
 	 public AnimationClip  walkRight;
 	 public AnimationClip  attack;
-	static  public  float  maxhp = (float) 100;
-	 static  public float hp = (float) 100;
+	static  public  float  maxhp = 100;
+	 static  public float hp = 100;
 		// хп игрока
 	 static  public float bronia;
 	 static  public float maxbronia;
 	 static  public int levelhealth = 1;
 	 static  public float levelbroni;
-	 public float givelife = (float) 20;
-	 public float givebronia = (float) 20;
-	 public float delay = (float) 1;
+	 public float givelife = 20;
+	 public float givebronia = 20;
+	 public float delay = 1;
 	 public  float  damage;
 	 public float zombidamage;
 	 public float robotdamage;
 	 public float mixamodamage;
 	 public float pushkadamage;
-	 public float SpawnRobotDamage = (float) 2;
+	 public float SpawnRobotDamage = 2;
 		// если робот наступает игроку на голову
-	 public float attackDistance = (float) 2;
-	 public float timerr = (float) 0;
-	 public float hptimer= (float)1.9;
-	 public float timerbr= (float)0;
-	 public float brtimer= (float)1.9;
+	 public float attackDistance = 2;
+	 public float timerr = 0;
+	 public float hptimer= 1.9f;
+	 public float timerbr= 0;
+	 public float brtimer= 1.9f;
 	 public GameObject  dead;
 	 // при умерании инстантиациируем как мёртвого
 	 private float timer;
 	// Use this for initialization
 	 public virtual void  Start (){
-		hp = (float) 100;
-		maxhp=(float)100;
-		bronia = (float) 100;
-		maxbronia=(float)100;
+		hp = 100;
+		maxhp=100;
+		bronia = 100;
+		maxbronia=100;
 		levelhealth=1;
 		// Divisor for incoming damage in the collision handler; must stay nonzero.
-		levelbroni=(float)2;
+		levelbroni=2;
 		obj1.active = false;
 		obj2.active = false;
 		obj3.active = false;
@@ -73,7 +73,7 @@
 	 /// handler.
 	 /// </summary>
 	 public void  ApplyDamage ( float  d){
-		if(hp <=(float) 0)
+		if(hp <=0)
 		{
 		Instantiate (dead, transform.position, transform.rotation);
 		Destroy (this.gameObject);
@@ -130,17 +130,17 @@
 	 public virtual  void  Update (){
 			// At or below 25 both thresholds pass, so all six overlays show. Above 50 all are
 			// hidden.
-			if (hp <= (float)50) {
+			if (hp <= 50) {
 			obj1.active = true;
 			obj2.active = true;
 		}
-			if (hp <= (float)25) {
+			if (hp <= 25) {
 			obj3.active = true;
 			obj4.active = true;
 			obj5.active = true;
 			obj6.active = true;
 		}
-			if (hp > (float)50) {
+			if (hp > 50) {
 			obj1.active = false;
 			obj2.active = false;
 			obj3.active = false;

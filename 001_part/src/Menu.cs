@@ -38,7 +38,7 @@ public class Menu : MonoBehaviour
         if (GUI.Button(new Rect(450, 100, 100, 50), "Resume"))
         {
             // Resuming restores normal time, which assumes the pause set the time scale to zero.
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
             mmenu.enabled = true;
             resume = true;
         }

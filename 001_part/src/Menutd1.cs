@@ -24,7 +24,7 @@ public class Menutd1 : MonoBehaviour
             // Resume appears only when speed.hp is 1. It restores time scale 1 and marks the menu
             // closed.
             if (speed.hp == 1)
-                if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 17), (float)(Screen.height / 6), (float)(Screen.width / 10), (float)(Screen.height / 10)), "Resume"))
+                if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 17, Screen.height / 6, Screen.width / 10, Screen.height / 10), "Resume"))
                 {
                     Time.timeScale = 1;
                     onmenu1.vozvrat = true;
@@ -32,10 +32,10 @@ public class Menutd1 : MonoBehaviour
 
             // Buttons stack at screen-height sixths, using integer division. On a 1920 px wide
             // screen, x is 960 - 112 = 848.
-            if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 17), (float)(Screen.height / 6 + Screen.height / 6), (float)(Screen.width / 10), (float)(Screen.height / 10)), "Restart"))
+            if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 17, Screen.height / 6 + Screen.height / 6, Screen.width / 10, Screen.height / 10), "Restart"))
                 Application.LoadLevel("bonus");
 
-            if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 17), (float)(Screen.height / 6 + Screen.height / 6 + Screen.height / 6), (float)(Screen.width / 10), (float)(Screen.height / 10)), "Menu"))
+            if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 17, Screen.height / 6 + Screen.height / 6 + Screen.height / 6, Screen.width / 10, Screen.height / 10), "Menu"))
                 Application.LoadLevel("menu");
         }
     }

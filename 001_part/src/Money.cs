@@ -21,7 +21,7 @@ public class Money : MonoBehaviour{
 	// Use this for initialization
 	 public virtual void  Start (){
 		// Reset to 40000 on every start.
-		startmoney = (float) 40000;
+		startmoney = 40000;
 		hpmenu = (Healthmenu)this.GetComponentInChildren(typeof(Healthmenu));
 		gunmenu = (Gunsmenu)this.GetComponentInChildren(typeof(Gunsmenu));
 	}

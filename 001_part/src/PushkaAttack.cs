@@ -10,20 +10,20 @@ public class PushkaAttack : MonoBehaviour{
  public  Rigidbody  projectile;
 	// Use this for initialization
 	 public virtual void  Start (){
-		attackTimer = (float) 0;
+		attackTimer = 0;
 		// A cooldown of zero would fire every frame, so it falls back to 1 second.
-		if (coolDown == (float) 0)
-			coolDown = (float) 1;
+		if (coolDown == 0)
+			coolDown = 1;
 	}
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-		if (!(attackTimer <= (float) 0))
+		if (!(attackTimer <= 0))
 			attackTimer -= Time.deltaTime;
 		// Clamps an overshoot to exactly 0 so the equality check below can pass.
-		if (!(attackTimer >= (float) 0))
-			attackTimer = (float) 0;
-		if (attackTimer == (float) 0)
+		if (!(attackTimer >= 0))
+			attackTimer = 0;
+		if (attackTimer == 0)
 			if (!(Vector3.Distance(transform.position, target.transform.position) >= attackDistance))
 				Attack();
 		return;
@@ -33,7 +33,7 @@ public class PushkaAttack : MonoBehaviour{
 		Rigidbody clone = null;
 		clone = Instantiate(projectile, transform.position, transform.rotation) as Rigidbody;
 		// Forward speed of 60 in the cannon's local frame.
-		clone.velocity = transform.TransformDirection((float) 60 * Vector3.forward);
+		clone.velocity = transform.TransformDirection(60 * Vector3.forward);
 		return;
 	}
 	 public virtual  void  Main (){

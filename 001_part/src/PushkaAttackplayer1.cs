@@ -11,10 +11,10 @@ public class PushkaAttackplayer1 : MonoBehaviour{
  public  Rigidbody  projectile;
 	// Use this for initialization
 	 public virtual void  Start (){
-		attackTimer = (float) 0;
+		attackTimer = 0;
 		// Zero cooldown would fire every frame, so it defaults to 1 second.
-		if (coolDown == (float) 0)
-			coolDown = (float) 1;
+		if (coolDown == 0)
+			coolDown = 1;
 	}
 	
 	// Update is called once per frame
@@ -22,11 +22,11 @@ public class PushkaAttackplayer1 : MonoBehaviour{
 		if (zonatarget.enemy != null)
 				{
 				target = zonatarget.enemy;
-		if (!(attackTimer <= (float) 0))
+		if (!(attackTimer <= 0))
 			attackTimer -= Time.deltaTime;
-		if (!(attackTimer >= (float) 0))
-			attackTimer = (float) 0;
-		if (attackTimer == (float) 0)
+		if (!(attackTimer >= 0))
+			attackTimer = 0;
+		if (attackTimer == 0)
 			if (!(Vector3.Distance(transform.position, target.transform.position) >= attackDistance))
 				Attack();
 				}
@@ -37,7 +37,7 @@ public class PushkaAttackplayer1 : MonoBehaviour{
 		Rigidbody clone = null;
 		clone = Instantiate(projectile, transform.position, transform.rotation) as Rigidbody;
 		// Forward projectile speed of 80 in the cannon's local frame.
-		clone.velocity = transform.TransformDirection((float) 80 * Vector3.forward);
+		clone.velocity = transform.TransformDirection(80 * Vector3.forward);
 		return;
 	}
 	 public virtual  void  Main (){

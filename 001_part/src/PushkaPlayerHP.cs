@@ -6,17 +6,17 @@ public class PushkaPlayerHP : MonoBehaviour{
 	static public float pushkadamage; // пуля снаряда с пушки врага
 	 public float curHealth;
 	 public PushkaPlayerHP (){
-		curHealth = (float) 300;
+		curHealth = 300;
 	}
 	// Use this for initialization
 	 public virtual void  Start (){
 		// Static value shared by all instances and reset by each one's Start.
-		pushkadamage = (float) 25;
+		pushkadamage = 25;
 	}
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-		if (curHealth <= (float) 0)
+		if (curHealth <= 0)
 			Destroy(gameObject);
 		return;
 	}
@@ -24,7 +24,7 @@ public class PushkaPlayerHP : MonoBehaviour{
 		// A mass 1 hit by an object tagged Sphere costs 15.
 		if (collision.rigidbody != null && collision.rigidbody.mass==1)
 			if (collision.gameObject.CompareTag("Sphere"))
-			curHealth -= (float) 15;
+			curHealth -= 15;
 		return;
 	}
 	 public virtual  void  Main (){

@@ -6,14 +6,14 @@ public class TestAIAtlas : MonoBehaviour{
  public  AnimationClip  idleAnimation;
  public  AnimationClip  walkAnimation;
  public  AnimationClip  attackAnimation;
- public  float  seeDistance = (float) 30.5;
- public  float  attackDistance = (float) 5;
- public  float  hp = (float) 100;
+ public  float  seeDistance = 30.5f;
+ public  float  attackDistance = 5;
+ public  float  hp = 100;
  public  GameObject  dead;
- public  static  float  damage = (float) 3.5;
- public  static  float  gundamage = (float) 15;
- public  static  float  gunaliendamage = (float) 30;
- public  float  money = (float) 5;
+ public  static  float  damage = 3.5f;
+ public  static  float  gundamage = 15;
+ public  static  float  gunaliendamage = 30;
+ public  float  money = 5;
  private  float  time;
  
 	private NavMeshAgent  nav;
@@ -54,7 +54,7 @@ public class TestAIAtlas : MonoBehaviour{
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-		if (hp <= (float) 0)
+		if (hp <= 0)
 			{
 		Instantiate(dead, transform.position, transform.rotation);
 		Destroy(this.gameObject);

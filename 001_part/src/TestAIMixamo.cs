@@ -6,14 +6,14 @@ public class TestAIMixamo : MonoBehaviour{
  public  AnimationClip  idleAnimation;
  public  AnimationClip  walkAnimation;
  public  AnimationClip  attackAnimation;
- public  float  seeDistance = (float) 30.5;
- public  float  StopDistance = (float) 5;
- public  float  hp = (float) 100;
+ public  float  seeDistance = 30.5f;
+ public  float  StopDistance = 5;
+ public  float  hp = 100;
  public  GameObject  dead;
- public  static  float  damage = (float) 3.5;
- public  static  float  gundamage = (float) 15;
- public  static  float  gunaliendamage = (float) 30;
- public  float  money = (float) 5;
+ public  static  float  damage = 3.5f;
+ public  static  float  gundamage = 15;
+ public  static  float  gunaliendamage = 30;
+ public  float  money = 5;
  private  float  time;
  
 	private NavMeshAgent  nav;
@@ -51,7 +51,7 @@ public class TestAIMixamo : MonoBehaviour{
 		if (!GameObject.FindWithTag("RobotAttacking")) return;
 		target = GameObject.FindWithTag("RobotAttacking").transform;
 		{
-		if (hp <= (float) 0)
+		if (hp <= 0)
 			{
 				Destroy(gameObject);
 				Instantiate(dead, transform.position, transform.rotation);

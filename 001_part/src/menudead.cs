@@ -24,9 +24,9 @@ public class menudead : MonoBehaviour
         // The time scale follows hp every frame, so time starts again as soon as hp goes back
         // above zero.
         if (CharacterAnimation.hp > 0)
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
         if (CharacterAnimation.hp <= 0)
-            Time.timeScale = (float)0;
+            Time.timeScale = 0;
     }
 
     public virtual void OnGUI()

@@ -19,7 +19,7 @@ public class resets : MonoBehaviour {
 	
 	
     public virtual void OnGUI() {
-        GUI.skin=(GUISkin)guiskin;
+        GUI.skin=guiskin;
 		// The window rect is rebuilt each OnGUI call, so dragging the window never keeps its
 		// position.
 		windowRect = new Rect(Screen.width/3,Screen.height/3, Screen.width/2.5f,Screen.height/5);

@@ -22,7 +22,7 @@ public class shop : MonoBehaviour {
 	
 	}
     public virtual void OnGUI() {
-	GUI.skin=(GUISkin)guiskin;
+	GUI.skin=guiskin;
 	GUI.Label(new Rect(xmoney, ymoney, xscalemoney, yscalemoney), "$"+money);
 	// The four upgrade buttons draw but do nothing when clicked.
 	if(GUI.Button(new Rect(100, 100, 100, 50), "Upgrade")){
