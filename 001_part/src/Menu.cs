@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -55,7 +54,7 @@ public class Menu : MonoBehaviour
             Application.LoadLevel(0);
         if (GUI.Button(new Rect(450, 325, 100, 50), "Quit"))
             Application.Quit();
-        GUI.Label(new Rect(20, 400, 300, 80), RuntimeServices.op_Addition("Restart ", restart.ToString()));
+        GUI.Label(new Rect(20, 400, 300, 80), "Restart " + restart.ToString());
     }
 
     public virtual void Main()

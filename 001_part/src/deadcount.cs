@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -22,7 +21,7 @@ public class deadcount : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        GUI.Label(new Rect(100, 200, 100, 100), RuntimeServices.op_Addition("DEAD ", dead.ToString()));
+        GUI.Label(new Rect(100, 200, 100, 100), "DEAD " + dead.ToString());
     }
 
     public virtual void Main()

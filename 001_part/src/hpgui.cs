@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -184,11 +183,11 @@ public class hpgui : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        GUI.Label(new Rect(0, 80, 100, 40), RuntimeServices.op_Addition("Damage: ", TestAISoldier.damage.ToString()));
-        GUI.Label(new Rect(0, 100, 100, 40), RuntimeServices.op_Addition("Gundamage: ", TestAISoldier.gundamage.ToString()));
-        GUI.Label(new Rect(0, 120, 200, 40), RuntimeServices.op_Addition("Gunaliendamage: ", TestAISoldier.gunaliendamage.ToString()));
-        GUI.Label(new Rect(0, 200, 100, 40), RuntimeServices.op_Addition("Player Hp: ", hp.ToString()));
-        GUI.Label(new Rect(0, 300, 300, 90), RuntimeServices.op_Addition("bronia: ", bronia.ToString()));
+        GUI.Label(new Rect(0, 80, 100, 40), "Damage: " + TestAISoldier.damage.ToString());
+        GUI.Label(new Rect(0, 100, 100, 40), "Gundamage: " + TestAISoldier.gundamage.ToString());
+        GUI.Label(new Rect(0, 120, 200, 40), "Gunaliendamage: " + TestAISoldier.gunaliendamage.ToString());
+        GUI.Label(new Rect(0, 200, 100, 40), "Player Hp: " + hp.ToString());
+        GUI.Label(new Rect(0, 300, 300, 90), "bronia: " + bronia.ToString());
         GUI.DrawTexture(new Rect(43, Screen.height - 450, 314, 12), hpBorder);
         // Bar width is hp/maxhp * 300 pixels. For example, hp 50 of 100 gives 150 px, and the
         // group clips the texture to that width.

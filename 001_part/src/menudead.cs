@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -44,7 +43,7 @@ public class menudead : MonoBehaviour
 
         if (GUI.Button(new Rect(450, 250, 100, 50), "Quit"))
             Application.Quit();
-        GUI.Label(new Rect(20, 400, 300, 80), RuntimeServices.op_Addition("Restart ", restart.ToString()));
+        GUI.Label(new Rect(20, 400, 300, 80), "Restart " + restart.ToString());
     }
 
     public virtual void Main()

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -35,7 +34,7 @@ public class menulevelcomplete : MonoBehaviour
         if (GUI.Button(new Rect(350, 175, 100, 50), "MainMenu"))
             Application.LoadLevel(0);
 
-        GUI.Label(new Rect(20, 400, 300, 80), RuntimeServices.op_Addition("Restart ", restart.ToString()));
+        GUI.Label(new Rect(20, 400, 300, 80), "Restart " + restart.ToString());
     }
 
     public virtual void Main()
