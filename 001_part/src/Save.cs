@@ -54,26 +54,13 @@ public class Save : MonoBehaviour
     public virtual void loadstuff()
     {
         saved = 0;
-        float num;
-        Vector3 vector;
-        float num2;
-        Vector3 vector2;
-        float num3;
-        Vector3 vector3;
-        // Transform.position returns a copy, so each axis is changed on a local vector and then
+        // Transform.position returns a copy, so the axes are changed on a local vector and then
         // written back.
-        num = PlayerPrefs.GetFloat("PlayerX");
-        vector = PlayerPosition.transform.position;
-        vector.x = num;
-        PlayerPosition.transform.position = vector;
-        num2 = PlayerPrefs.GetFloat("PlayerY");
-        vector2 = PlayerPosition.transform.position;
-        vector2.y = num2;
-        PlayerPosition.transform.position = vector2;
-        num3 = PlayerPrefs.GetFloat("PlayerZ");
-        vector3 = PlayerPosition.transform.position;
-        vector3.z = num3;
-        PlayerPosition.transform.position = vector3;
+        Vector3 position = PlayerPosition.transform.position;
+        position.x = PlayerPrefs.GetFloat("PlayerX");
+        position.y = PlayerPrefs.GetFloat("PlayerY");
+        position.z = PlayerPrefs.GetFloat("PlayerZ");
+        PlayerPosition.transform.position = position;
     }
 
     public virtual void Main()

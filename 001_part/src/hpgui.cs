@@ -191,13 +191,13 @@ public class hpgui : MonoBehaviour
         GUI.DrawTexture(new Rect(43, Screen.height - 450, 314, 12), hpBorder);
         // Bar width is hp/maxhp * 300 pixels. For example, hp 50 of 100 gives 150 px, and the
         // group clips the texture to that width.
-        int num = (int)(hp / maxhp * 3 * 100);
-        GUI.BeginGroup(new Rect(55, Screen.height - 450, num, 10));
+        int hpwidth = (int)(hp / maxhp * 3 * 100);
+        GUI.BeginGroup(new Rect(55, Screen.height - 450, hpwidth, 10));
         GUI.DrawTexture(new Rect(-10, 0, 310, 15), hpTexture);
         GUI.EndGroup();
         GUI.DrawTexture(new Rect(430, Screen.height - 450, 314, 12), broniaBorder);
-        int num2 = (int)(bronia / maxbronia * 3 * 100);
-        GUI.BeginGroup(new Rect(442, Screen.height - 450, num2, 10));
+        int broniawidth = (int)(bronia / maxbronia * 3 * 100);
+        GUI.BeginGroup(new Rect(442, Screen.height - 450, broniawidth, 10));
         GUI.DrawTexture(new Rect(-10, 0, 310, 15), broniaTexture);
         GUI.EndGroup();
     }

@@ -35,10 +35,10 @@ public class socket : MonoBehaviour
         if (GUI.Button(new Rect(200, 100, 50, 50), "Socket") && knopka)
         {
             knopka = false;
-            Rigidbody rigidbody = null;
-            rigidbody = UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation) as Rigidbody;
+            Rigidbody clone = null;
+            clone = UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation) as Rigidbody;
             // Launch speed is 40 along the object's local forward.
-            rigidbody.velocity = transform.TransformDirection(Vector3.forward * 40);
+            clone.velocity = transform.TransformDirection(Vector3.forward * 40);
         }
     }
 
