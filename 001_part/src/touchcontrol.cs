@@ -1,7 +1,9 @@
+using UnityEngine;
+
 [System.Serializable]
-public class touchcontrol : UnityEngine.MonoBehaviour
+public class touchcontrol : MonoBehaviour
 {
-    public int count3 = new System.Int32();
+    public int count3 = 0;
     public touchcontrol()
     {
     }
@@ -15,11 +17,11 @@ public class touchcontrol : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter()
     {
-        for (var i = 0; i < UnityEngine.Input.touchCount; i += 1)
+        for (var i = 0; i < Input.touchCount; i += 1)
         {
             // Counts only touches beginning in the frame a trigger entry fires; held touches add
             // nothing, and count3 is never reset.
-            if (UnityEngine.Input.GetTouch(i).phase == UnityEngine.TouchPhase.Began)
+            if (Input.GetTouch(i).phase == TouchPhase.Began)
             {
                 this.count3 += 1;
             }
@@ -30,7 +32,7 @@ public class touchcontrol : UnityEngine.MonoBehaviour
 
     public virtual void OnGUI()
     {
-        UnityEngine.GUI.Label(new UnityEngine.Rect(200, 300, 150, 100), ("Count3 = " + this.count3));
+        GUI.Label(new Rect(200, 300, 150, 100), "Count3 = " + this.count3);
     }
 
     public virtual void Main()

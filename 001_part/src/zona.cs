@@ -1,11 +1,13 @@
+using UnityEngine;
+
 [System.Serializable]
-public class zona : UnityEngine.MonoBehaviour
+public class zona : MonoBehaviour
 {
     /// <summary>
     /// Static, so every zona instance shares one target.
     /// </summary>
-    [System.NonSerializedAttribute()]
-    public static UnityEngine.GameObject enemy;
+    [System.NonSerialized]
+    public static GameObject enemy;
     public zona()
     {
     }
@@ -17,16 +19,16 @@ public class zona : UnityEngine.MonoBehaviour
     {
     }
 
-    public virtual void OnTriggerStay(UnityEngine.Collider other)
+    public virtual void OnTriggerStay(Collider other)
     {
-        if ((other.gameObject.CompareTag("Sphere") && (zona.enemy == null)))
+        if (other.gameObject.CompareTag("Sphere") && zona.enemy == null)
         {
             zona.enemy = other.gameObject;
         }
 
     }
 
-    public virtual void OnTriggerExit(UnityEngine.Collider other)
+    public virtual void OnTriggerExit(Collider other)
     {
         // Any collider leaving clears the target, even one that is not it.
         zona.enemy = null;
