@@ -73,7 +73,7 @@
 	 /// handler.
 	 /// </summary>
 	 public void  ApplyDamage ( float  d){
-		if(hp <=0)
+		if(hp <= 0)
 		{
 		Instantiate (dead, transform.position, transform.rotation);
 		Destroy (this.gameObject);
